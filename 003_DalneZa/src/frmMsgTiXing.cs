@@ -1,0 +1,52 @@
+using System.Windows.Forms;
+
+namespace DalneZa
+{
+    /// <summary>
+    /// Placeholder form: like frmStoreQuery it sets only title and size; components stays null, so
+    /// Dispose only calls the base.
+    /// </summary>
+    public class frmMsgTiXing : FormBase
+    {
+        private System.ComponentModel.IContainer components = null; 
+        public frmMsgTiXing()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // frmMsgTiXing
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(792, 616);
+            this.Name = "frmMsgTiXing";
+            this.Text = "短信提醒设置";
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}
