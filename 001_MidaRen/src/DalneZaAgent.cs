@@ -15,16 +15,16 @@ namespace MidaRen
         //默认构造函数
         public DalneZaAgent()
         {
-            // Uses the shared AgentBase.strURL as the base address and the member service page
+            // Uses the inherited strURL (the NowURL setting) as the base address and the member service page
             // DalneZa.asmx. Every method in this class invokes operations on that service.
-            _AgentBase = new AgentBase(AgentBase.strURL, "DalneZa.asmx", true);
+            _AgentBase = new AgentBase(base.strURL, "DalneZa.asmx", true);
         }
         
         //自定义URL构造函数
         public DalneZaAgent(string strURL)
         {
             // Same as the default constructor, but with a caller-supplied base URL instead of
-            // AgentBase.strURL. The service page name stays DalneZa.asmx.
+            // the NowURL setting. The service page name stays DalneZa.asmx.
             _AgentBase = new AgentBase(strURL, "DalneZa.asmx", true);
         }
         

@@ -14,9 +14,9 @@ namespace MidaRen
         //默认构造函数
         public FY_DepartMentAgent()
         {
-            // The base address comes from the shared AgentBase.strURL, and the service page is
+            // The base address comes from the inherited strURL (the NowURL setting), and the service page is
             // FY_DepartMent.asmx.
-            _AgentBase = new AgentBase(AgentBase.strURL, "FY_DepartMent.asmx", true);
+            _AgentBase = new AgentBase(base.strURL, "FY_DepartMent.asmx", true);
         }
 
         //自定义URL构造函数

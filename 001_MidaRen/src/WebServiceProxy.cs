@@ -96,7 +96,7 @@ namespace MidaRen
                 parameters.GenerateExecutable = false;
                 parameters.GenerateInMemory = true;
                 parameters.ReferencedAssemblies.Add("System.dll");
-                parameters.ReferencedAssemblies.Add("System.XML.dll");
+                parameters.ReferencedAssemblies.Add("System.Xml.dll");
                 parameters.ReferencedAssemblies.Add("System.Web.Services.dll");
                 parameters.ReferencedAssemblies.Add("System.Data.dll");
 

@@ -958,9 +958,9 @@ namespace TORLEZO
             try
             {
                 _Sql.Length = 0;
-                _Sql.AppendLine("UPDATE  [DalneZa] Set CardID= '" + Unit.ToSqlString(strNewCardNo, true) + "'");
-                _Sql.AppendLine(",OldCardID ='" + Unit.ToSqlString(strCardID, true) + "'");
-                _Sql.AppendLine(" Where CardID= '" + Unit.ToSqlString(strCardID, true) + "' ");
+                _Sql.AppendLine("UPDATE  [DalneZa] Set CardID= " + Unit.ToSqlString(strNewCardNo, true));
+                _Sql.AppendLine(",OldCardID =" + Unit.ToSqlString(strCardID, true));
+                _Sql.AppendLine(" Where CardID= " + Unit.ToSqlString(strCardID, true) + " ");
                 _Sql.Append("; SELECT @@ROWCOUNT  ");
 
                 return (SQLHelper.ExecuteSql(_Sql.ToString())) > 0;
