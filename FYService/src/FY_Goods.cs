@@ -1,0 +1,113 @@
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using TORLEZO;
+
+namespace FYService
+{
+    /// <summary>
+    /// 产品服务: 转调 TORLEZO.FY_GoodsBLL
+    /// </summary>
+    [WebService(Namespace = "http://tempuri.org/")]
+    public class FY_Goods : WebService
+    {
+        private FY_GoodsBLL _BLL = new FY_GoodsBLL();
+
+        public CredentialSoapHeader CredentialSoapHeaderValue;
+
+        #region 添加记录
+        /// <summary>
+        /// 添加记录
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public string AddObject(string strObject)
+        {
+            return _BLL.AddObject(FY_GoodsBLL.StringToObject(NetTransport.NetTransport.Decompress(strObject)));
+        }
+        #endregion
+
+        #region 修改记录
+        /// <summary>
+        /// 修改记录
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public bool UpdateObject(string strObject)
+        {
+            return _BLL.UpdateObject(FY_GoodsBLL.StringToObject(NetTransport.NetTransport.Decompress(strObject)));
+        }
+        #endregion
+
+        #region 删除记录
+        /// <summary>
+        /// 删除记录
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public bool DeleteObjectByID(string id)
+        {
+            return _BLL.DeleteObjectByID(id);
+        }
+        #endregion
+
+        #region 是否存在
+        /// <summary>
+        /// 是否存在
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public bool isExit(string filter)
+        {
+            return _BLL.isExit(NetTransport.NetTransport.Decompress(filter));
+        }
+        #endregion
+
+        #region 获取数据列表
+        /// <summary>
+        /// 获取数据列表
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public string GetObjectsByFilter(string filter)
+        {
+            return _BLL.GetObjectsByFilter(NetTransport.NetTransport.Decompress(filter));
+        }
+        #endregion
+
+        #region 获取表实体
+        /// <summary>
+        /// 获取表实体
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public string GetObjectByID(string id)
+        {
+            return NetTransport.NetTransport.Compress(FY_GoodsBLL.ObjectToString(_BLL.GetObjectByID(id)));
+        }
+        #endregion
+
+        #region 取得折扣
+        /// <summary>
+        /// 取得折扣
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public double GetZheKou(int MemberGradeID, int GoodsID, int CustID, int AgentID)
+        {
+            return _BLL.GetZheKou(MemberGradeID, GoodsID, CustID, AgentID);
+        }
+        #endregion
+
+        #region 取得积分比例
+        /// <summary>
+        /// 取得积分比例
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public double GetJFRate(int MemberGradeID, int GoodsID, int CustID, int AgentID)
+        {
+            return _BLL.GetJFRate(MemberGradeID, GoodsID, CustID, AgentID);
+        }
+        #endregion
+    }
+}

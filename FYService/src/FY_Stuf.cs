@@ -1,0 +1,125 @@
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using TORLEZO;
+
+namespace FYService
+{
+    /// <summary>
+    /// 员工服务: 转调 TORLEZO.FY_StufBLL
+    /// </summary>
+    [WebService(Namespace = "http://tempuri.org/")]
+    public class FY_Stuf : WebService
+    {
+        private FY_StufBLL _BLL = new FY_StufBLL();
+
+        public CredentialSoapHeader CredentialSoapHeaderValue;
+
+        #region 添加记录
+        /// <summary>
+        /// 添加记录
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public string AddObject(string strObject)
+        {
+            return _BLL.AddObject(FY_StufBLL.StringToObject(NetTransport.NetTransport.Decompress(strObject)));
+        }
+        #endregion
+
+        #region 修改记录
+        /// <summary>
+        /// 修改记录
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public bool UpdateObject(string strObject)
+        {
+            return _BLL.UpdateObject(FY_StufBLL.StringToObject(NetTransport.NetTransport.Decompress(strObject)));
+        }
+        #endregion
+
+        #region 删除记录
+        /// <summary>
+        /// 删除记录
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public bool DeleteObjectByID(string id)
+        {
+            return _BLL.DeleteObjectByID(id);
+        }
+        #endregion
+
+        #region 是否存在
+        /// <summary>
+        /// 是否存在
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public bool isExit(string filter)
+        {
+            return _BLL.isExit(NetTransport.NetTransport.Decompress(filter));
+        }
+        #endregion
+
+        #region 获取数据列表
+        /// <summary>
+        /// 获取数据列表
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public string GetObjectsByFilter(string filter)
+        {
+            return _BLL.GetObjectsByFilter(NetTransport.NetTransport.Decompress(filter));
+        }
+        #endregion
+
+        #region 获取表实体
+        /// <summary>
+        /// 获取表实体
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public string GetObjectByID(string id)
+        {
+            return NetTransport.NetTransport.Compress(FY_StufBLL.ObjectToString(_BLL.GetObjectByID(id)));
+        }
+        #endregion
+
+        #region 验证用户是否允许登录
+        /// <summary>
+        /// 验证用户是否允许登录
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public string VerifyUser(string strStufNo, string strPassword)
+        {
+            return _BLL.VerifyUser(strStufNo, strPassword);
+        }
+        #endregion
+
+        #region 取得模块树
+        /// <summary>
+        /// 取得模块树
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public string GetModule(int ID, string strWhere)
+        {
+            return _BLL.GetModule(ID, NetTransport.NetTransport.Decompress(strWhere));
+        }
+        #endregion
+
+        #region 取得查询记录
+        /// <summary>
+        /// 取得查询记录
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public string GetFindStufData(string strWhere)
+        {
+            return _BLL.GetFindStufData(NetTransport.NetTransport.Decompress(strWhere));
+        }
+        #endregion
+    }
+}
