@@ -96,7 +96,7 @@ namespace Tests
         {
             // GetCustJSuanData 的 SQL 用 Convert(varchar(10),日期,120) 和 "--注释"
             DalneZaBLL bll = new DalneZaBLL();
-            DalneZa member = new DalneZa { ID = "-1", CardID = "C" + Mark, CardNo = "N" + Mark, Name = "测试会员", Grade = "1",
+            FYEntity.DalneZa member = new FYEntity.DalneZa { ID = "-1", CardID = "C" + Mark, CardNo = "N" + Mark, Name = "测试会员", Grade = "1",
                 InputDate = "2031-03-06 11:00:00", InputUserID = "1", IsUsed = "1", Status = "0", CustomerID = "1", AgentID = "1" };
             string id = bll.AddObject(member);
             try

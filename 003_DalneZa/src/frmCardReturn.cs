@@ -13,7 +13,7 @@ namespace DalneZa
     /// <summary>
     /// 会员退卡
     /// </summary>
-    public class frmCardReturn : SollaRo.FormBase
+    public class frmCardReturn : FormBase
     {
         private DevExpress.XtraEditors.GroupControl groupControl1;
         private DevExpress.XtraEditors.LabelControl labMobile;

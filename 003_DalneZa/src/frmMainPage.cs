@@ -1,7 +1,6 @@
 namespace DalneZa
 {
     using DevExpress.XtraEditors;
-    using FaibClass;
     using DalneZa.Properties;
     using FYUnit;
     using System;

@@ -181,7 +181,7 @@ public partial class frmShopSimpleCheck : FormBase
                         return;
                     }
                     DalneZaAgent Member = new DalneZaAgent();
-                    if (!Member.CheckPwd(labCardID.Text, strPWD))
+                    if (!Member.CheckPwd(labCardID.Text, NetTransport.NetTransport.Compress(strPWD)))
                     {
                         Unit.ShowWarnMsg("密码错误,请重新输入!");
                         return;

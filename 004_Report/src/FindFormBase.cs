@@ -2,6 +2,7 @@ namespace Report
 {
     using System.ComponentModel;
     using System.Data;
+    using DalneZa;
 
     public class FindFormBase : FormBase
     {

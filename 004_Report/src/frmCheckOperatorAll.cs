@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using FYUnit;
 using MidaRen;
 using DevExpress.Utils;
+using DalneZa;
 
 namespace Report
 {

@@ -20,6 +20,7 @@ namespace Report
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
+    using DalneZa;
 
     public class frmMsgSendMX : rptBase
     {

@@ -13,6 +13,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using System.Runtime.InteropServices;
 using DevExpress.XtraGrid.Views.Layout;
+using DalneZa;
 
 namespace Report
 {
@@ -723,7 +724,7 @@ namespace Report
 
                 if (this.dsMemberFind != "" && this.beMember.Text == "已选择")
                 {
-                    WhereString += "   And C.ID  IN (   " + dsMemberFind + " ";
+                    WhereString += "   And C.ID  IN (   " + dsMemberFind + ")";
                 }
                 if (this.dsOperator != "" && this.beOperator.Text == "已选择")
                 {

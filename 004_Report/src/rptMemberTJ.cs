@@ -16,6 +16,7 @@ using SollaRo;
 using FYUnit;
 using NetTransport;
 using MidaRen;
+using DalneZa;
 
 
 namespace Report

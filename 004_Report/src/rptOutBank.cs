@@ -9,6 +9,7 @@ using DevExpress.XtraBars.Docking;
 using DevExpress.Utils;
 using FYUnit;
 using DevExpress.XtraEditors.Repository;
+using DalneZa;
 
 namespace Report
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using DalneZa;
 
 namespace Report
 {
@@ -15,11 +16,11 @@ namespace Report
 		{
 			get
 			{
-				return FYUnit.SystemPublic.Operator;
+				return SystemPublic.Operator;
 			}
 			set
 			{
-				FYUnit.SystemPublic.Operator=value ;
+				SystemPublic.Operator=value ;
 			}
 		}
 
@@ -27,11 +28,11 @@ namespace Report
 		{
 			get
 			{
-                return FYUnit.SystemPublic.OperatorNa;
+                return SystemPublic.OperatorNa;
 			}
 			set
 			{
-                FYUnit.SystemPublic.OperatorNa = value;
+                SystemPublic.OperatorNa = value;
 			}
 		}
 
@@ -39,11 +40,11 @@ namespace Report
 		{
 			get
 			{
-                return FYUnit.SystemPublic.OperatorID;
+                return SystemPublic.OperatorID;
 			}
 			set
 			{
-                FYUnit.SystemPublic.OperatorID = value;
+                SystemPublic.OperatorID = value;
 			}
 		}
 
@@ -51,11 +52,11 @@ namespace Report
 		{
 			get
 			{
-                return FYUnit.SystemPublic.OperatorState;
+                return SystemPublic.OperatorState;
 			}
 			set
 			{
-                FYUnit.SystemPublic.OperatorState = value;
+                SystemPublic.OperatorState = value;
 			}
 		}
 
@@ -63,11 +64,11 @@ namespace Report
 		{
 			get
 			{
-                return FYUnit.SystemPublic.CustomerNo;
+                return SystemPublic.CustomerNo;
 			}
 			set
 			{
-                FYUnit.SystemPublic.CustomerNo = value;
+                SystemPublic.CustomerNo = value;
 			}
 		}
 
@@ -75,11 +76,11 @@ namespace Report
 		{
 			get
 			{
-                return FYUnit.SystemPublic.CustomerNa;
+                return SystemPublic.CustomerNa;
 			}
 			set
 			{
-                FYUnit.SystemPublic.CustomerNa = value;
+                SystemPublic.CustomerNa = value;
 			}
 		}
 
@@ -87,11 +88,11 @@ namespace Report
 		{
 			get
 			{
-                return FYUnit.SystemPublic.CustomerID;
+                return SystemPublic.CustomerID;
 			}
 			set
 			{
-                FYUnit.SystemPublic.CustomerID = value;
+                SystemPublic.CustomerID = value;
 			}
 		}
 
@@ -99,11 +100,11 @@ namespace Report
 		{
 			get
 			{
-                return FYUnit.SystemPublic.AgentNo;
+                return SystemPublic.AgentNo;
 			}
 			set
 			{
-                FYUnit.SystemPublic.AgentNo = value;
+                SystemPublic.AgentNo = value;
 			}
 		}
 
@@ -111,11 +112,11 @@ namespace Report
 		{
 			get
 			{
-                return FYUnit.SystemPublic.AgentNa;
+                return SystemPublic.AgentNa;
 			}
 			set
 			{
-                FYUnit.SystemPublic.AgentNa = value;
+                SystemPublic.AgentNa = value;
 			}
 		}
 
@@ -123,11 +124,11 @@ namespace Report
 		{
 			get
 			{
-                return FYUnit.SystemPublic.AgentID;
+                return SystemPublic.AgentID;
 			}
 			set
 			{
-                FYUnit.SystemPublic.AgentID = value;
+                SystemPublic.AgentID = value;
 			}
 		}
 
@@ -143,11 +144,11 @@ namespace Report
         {
             get
             {
-                return FYUnit.SystemPublic.AppPath;
+                return SystemPublic.AppPath;
             }
             set
             {
-                FYUnit.SystemPublic.AppPath = value;
+                SystemPublic.AppPath = value;
             }
         }
 

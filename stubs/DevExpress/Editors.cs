@@ -230,10 +230,12 @@ namespace DevExpress.XtraEditors
         public void EndInit() { ResumeLayout(); }
     }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
         public PanelControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public void BeginInit() { SuspendLayout(); }
+        public void EndInit() { ResumeLayout(); }
     }
 
     /// <summary>进度条: EditValue/Position is the bar's value.</summary>
@@ -253,6 +255,13 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
         public virtual object EditValue { get { return Text; } set { Text = value == null ? "" : value.ToString(); } }
         protected void OnEditValueChanged() { EditValueChanged?.Invoke(this, EventArgs.Empty); }
+        System.Windows.Forms.ToolTip _toolTip;
+        /// <summary>提示文字, shown over the editor</summary>
+        public string ToolTip
+        {
+            get { return _toolTip == null ? "" : _toolTip.GetToolTip(this); }
+            set { if (_toolTip == null) _toolTip = new System.Windows.Forms.ToolTip(); _toolTip.SetToolTip(this, value); }
+        }
 
         protected void Forward(Control inner)
         {

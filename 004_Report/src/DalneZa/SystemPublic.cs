@@ -2,6 +2,7 @@ namespace DalneZa
 {
     using DevExpress.XtraGrid.Views.Grid;
     using MidaRen;
+    using SollaRo;
     using FYUnit;
     using System;
     using System.Data;
@@ -9,7 +10,7 @@ namespace DalneZa
     using System.Text;
     using System.Windows.Forms;
 
-    internal class SystemPublic
+    public class SystemPublic
     {
         public static bool ReLogin = false;
         private static int _CurrCustCount;
