@@ -391,8 +391,8 @@ CREATE TABLE FY_Stuf (
     InputDate       DATETIME,
     ModifyDate      DATETIME,
     Remark          VARCHAR(500),
-    isUsed          TINYINT(1) DEFAULT 1,
-    isYWY           TINYINT(1) DEFAULT 0,
+    isUsed          INT DEFAULT 1,          -- int, not a bit: the staff forms write "1"/"0" into the rows they read
+    isYWY           INT DEFAULT 0,
     AgentID         INT DEFAULT 0,
     KEY IX_FY_Stuf_No (No)
 );
@@ -405,7 +405,8 @@ CREATE TABLE FY_Module (
     ParentID        INT DEFAULT 0,
     Level           INT DEFAULT 2,
     Visible         TINYINT(1) DEFAULT 1,
-    Version         VARCHAR(200)            -- compared with DES.Encrypt(version, key) by the client
+    Version         VARCHAR(200),           -- compared with DES.Encrypt(version, key) by the client
+    Type            INT AS (Level) VIRTUAL  -- 1 = group: frmRightForm sets a group's rights on its modules
 );
 
 CREATE TABLE FY_UserModuleRight (

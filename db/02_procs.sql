@@ -59,6 +59,8 @@ END //
 CREATE FUNCTION FY_fWhere(p MEDIUMTEXT) RETURNS MEDIUMTEXT DETERMINISTIC
 BEGIN
     IF p IS NULL OR p REGEXP '^[[:space:]]*$' THEN RETURN ''; END IF;
+    -- 'M/d/yyyy' 日期常量 (DateTime.ToShortDateString(), SQL Server 读作月/日/年) -> 'yyyy-M-d'
+    SET p = REGEXP_REPLACE(p, '''([0-9]{1,2})/([0-9]{1,2})/([0-9]{4})', '''\\3-\\1-\\2');
     IF p REGEXP '(?i)^[[:space:]]*(and|or)[[:space:](]' THEN RETURN CONCAT(' ', p); END IF;
     RETURN CONCAT(' AND (', p, ')');
 END //
@@ -97,10 +99,10 @@ END //
 CREATE PROCEDURE FY_pGetUserRight(IN p_ID VARCHAR(50), IN p_strWhere MEDIUMTEXT)
 BEGIN
     DECLARE v_sql MEDIUMTEXT DEFAULT CONCAT(
-        'SELECT * FROM (SELECT M.*, IFNULL(R.AddNew, 0) AS AddNew, IFNULL(R.Modify, 0) AS Modify, ',
-        'IFNULL(R.DeleteRec, 0) AS DeleteRec, IFNULL(R.ReadRec, 0) AS ReadRec, IFNULL(R.Posted, 0) AS Posted ',
-        'FROM FY_Module M LEFT JOIN FY_UserModuleRight R ON R.ModuleID = M.ID AND R.UserID = ?) A ',
-        'WHERE A.Visible = 1', FY_fWhere(p_strWhere), ' ORDER BY A.ID, A.Level');
+        'SELECT M.*, FY_fRight(R.AddNew) AS AddNew, FY_fRight(R.Modify) AS Modify, ',
+        'FY_fRight(R.DeleteRec) AS DeleteRec, FY_fRight(R.ReadRec) AS ReadRec, FY_fRight(R.Posted) AS Posted ',
+        'FROM FY_Module M LEFT JOIN FY_UserModuleRight R ON R.ModuleID = M.ID AND R.UserID = ? ',
+        'WHERE M.Visible = 1', FY_fWhere(p_strWhere), ' ORDER BY M.ID, M.Level');
     PREPARE fy_stmt FROM v_sql;
     EXECUTE fy_stmt USING p_ID;
     DEALLOCATE PREPARE fy_stmt;
@@ -113,11 +115,11 @@ CREATE PROCEDURE FY_pGetGroupRight(IN p_ID VARCHAR(50), IN p_strWhere MEDIUMTEXT
 BEGIN
     DECLARE v_all INT DEFAULT 1;
     DECLARE v_sql MEDIUMTEXT DEFAULT CONCAT(
-        'SELECT * FROM (SELECT M.*, IFNULL(R.AddNew, 0) AS AddNew, IFNULL(R.Modify, 0) AS Modify, ',
-        'IFNULL(R.DeleteRec, 0) AS DeleteRec, IFNULL(R.ReadRec, 0) AS ReadRec, IFNULL(R.Posted, 0) AS Posted ',
-        'FROM FY_Module M LEFT JOIN FY_GroupModuleRight R ON R.ModuleID = M.ID AND R.GroupID = ?) A ',
-        'WHERE A.Visible = 1 AND (? = 1 OR A.Level <> 2 OR EXISTS (SELECT 1 FROM FY_UserModuleRight U ',
-        'WHERE U.UserID = ? AND U.ModuleID = A.ID AND U.ReadRec = 1))', FY_fWhere(p_strWhere), ' ORDER BY A.ID, A.Level');
+        'SELECT M.*, FY_fRight(R.AddNew) AS AddNew, FY_fRight(R.Modify) AS Modify, ',
+        'FY_fRight(R.DeleteRec) AS DeleteRec, FY_fRight(R.ReadRec) AS ReadRec, FY_fRight(R.Posted) AS Posted ',
+        'FROM FY_Module M LEFT JOIN FY_GroupModuleRight R ON R.ModuleID = M.ID AND R.GroupID = ? ',
+        'WHERE M.Visible = 1 AND (? = 1 OR M.Level <> 2 OR EXISTS (SELECT 1 FROM FY_UserModuleRight U ',
+        'WHERE U.UserID = ? AND U.ModuleID = M.ID AND U.ReadRec = 1))', FY_fWhere(p_strWhere), ' ORDER BY M.ID, M.Level');
     IF p_ParentID IS NOT NULL AND TRIM(p_ParentID) <> ''
        AND NOT EXISTS (SELECT 1 FROM FY_Stuf WHERE ID = p_ParentID AND State = 0) THEN
         SET v_all = 0;
@@ -998,7 +1000,7 @@ BEGIN
         'FROM (SELECT ID AS GoodsID ',
         'FROM FY_Goods UNION SELECT -1) X ',
         'CROSS JOIN DalneZaGrade M ',
-        'LEFT JOIN FY_GoodsMemberGradeRate R ON R.GoodsID = X.GoodsID AND R.MemberGradeID = M.ID) A WHERE (? IS NULL OR A.ID = ?)', FY_fWhere(p_strWhere));
+        'LEFT JOIN FY_GoodsMemberGradeRate R ON R.GoodsID = X.GoodsID AND R.MemberGradeID = M.ID) A WHERE (? IS NULL OR A.ID = ?)', FY_fWhere(p_strWhere), ' ORDER BY A.MemberGradeID');
     PREPARE fy_stmt FROM v_sql;
     EXECUTE fy_stmt USING p_ID, p_ID;
     DEALLOCATE PREPARE fy_stmt;
@@ -1105,7 +1107,7 @@ BEGIN
         'FROM (SELECT ID AS GoodsTypeID ',
         'FROM FY_GoodsType UNION SELECT -1) X ',
         'CROSS JOIN DalneZaGrade M ',
-        'LEFT JOIN FY_GoodsTypeMemberGradeRate R ON R.GoodsTypeID = X.GoodsTypeID AND R.MemberGradeID = M.ID) A WHERE (? IS NULL OR A.ID = ?)', FY_fWhere(p_strWhere));
+        'LEFT JOIN FY_GoodsTypeMemberGradeRate R ON R.GoodsTypeID = X.GoodsTypeID AND R.MemberGradeID = M.ID) A WHERE (? IS NULL OR A.ID = ?)', FY_fWhere(p_strWhere), ' ORDER BY A.MemberGradeID');
     PREPARE fy_stmt FROM v_sql;
     EXECUTE fy_stmt USING p_ID, p_ID;
     DEALLOCATE PREPARE fy_stmt;

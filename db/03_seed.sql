@@ -93,7 +93,7 @@ INSERT INTO DalneZaStatus (ID, Name) VALUES
     (0, '正常'), (1, '挂失'), (2, '过期'), (3, '换卡'), (4, '退卡');
 
 INSERT INTO FY_PayWay (ID, Name) VALUES
-    (1, '会员卡'), (2, '现金'), (3, '支票'), (4, '银行卡');
+    (1, '会员卡支付'), (2, '现金支付'), (3, '支票支付'), (4, '银行卡支付');
 
 -- ---------------------------------------------------------------- 地区 (省, 省会, 一个区)
 -- A short list so that the province / city / area choosers of the member and shop forms

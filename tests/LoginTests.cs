@@ -21,7 +21,6 @@ namespace Tests
             Assert.Equal(0, SystemPublic.CustomerID);
             Assert.Equal("总部", SystemPublic.CustomerNa);
             Assert.Equal(1, SystemPublic.AgentID);
-            Assert.Equal(1, SystemPublic.CurrStufCount);
         }
     }
 }

@@ -353,6 +353,41 @@ namespace TORLEZO
             }
         }
 
+        /// <summary>
+        /// 取得系统设置中的某项值(FY_SystemSetting中该名称的第一行), 没有时返回NULL
+        /// </summary>
+        public string GetSystemSetting(string Name)
+        {
+            try
+            {
+                SqlParameter[] parameters = { new SqlParameter("@Name", Name) };
+                DataTable dt = SQLHelper.RunProcReturnTable("FY_pGetSystemSetting", parameters);
+                return dt.Rows.Count > 0 ? dt.Rows[0]["Value"].ToString() : null;
+            }
+            catch (Exception ex)
+            {
+                Unit.WriteLog("Common.GetSystemSetting:" + ex.Message, false);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// 设置系统设置中的某项值(该名称的各行)
+        /// </summary>
+        public bool SetSystemOptions(string Name, string Value)
+        {
+            try
+            {
+                SqlParameter[] parameters = { new SqlParameter("@Name", Name), new SqlParameter("@Value", Value) };
+                return SQLHelper.RunProcedureAndReturn("FY_pSetSystemOptions", parameters) == "1";
+            }
+            catch (Exception ex)
+            {
+                Unit.WriteLog("Common.SetSystemOptions:" + ex.Message, false);
+                return false;
+            }
+        }
+
         public int ExecuteSQLNoReturn(string strSQL)
         {
             try

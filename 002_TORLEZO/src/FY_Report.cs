@@ -442,7 +442,7 @@ namespace TORLEZO
                 _Sql.AppendLine(" SELECT  B.CardNo AS 会员编号, B.Name AS 会员名称 , D.Name AS 会员类别, ");
                 _Sql.AppendLine("		  A.InputMoney AS 充值, A.InputType AS 充值方式 ,");
                 _Sql.AppendLine("		  A.InputDate AS 充值日期, E.Name AS 操作员,C.Name AS 店铺 , C.AgentName AS 所属代理商  , A.Remark AS  备注");
-                _Sql.AppendLine(" FROM FY_MoneyInDetail A INNER JOIN DalneZa B ON A.Cardid = B.CardID ");
+                _Sql.AppendLine(" FROM FY_MoneyInDetail A INNER JOIN DalneZa B ON A.Cardid = B.ID ");
                 _Sql.AppendLine("				INNER JOIN FY_vCustomer C ON A.ShopNo = C.ID AND A.AgentID = C.AgentID ");
                 _Sql.AppendLine(" 				INNER JOIN DalneZaGrade D ON B.Grade = D.ID");
                 _Sql.AppendLine("				INNER JOIN FY_Stuf E ON A.Operator = E.ID ");

@@ -233,7 +233,7 @@ namespace DalneZa
             try
             {
                 strWhere = "";
-                strWhere = strWhere + " And A.NewCardID = '" + labCardID.Text.Trim().Replace("'", "''") + "'";
+                strWhere = strWhere + " And A.NewCardID = '" + labID.Text.Trim().Replace("'", "''") + "'";
                 if (SystemPublic.AgentID != 0)
                 {
                     strWhere = strWhere + " And A.AgentID =  " + SystemPublic.AgentID.ToString();

@@ -595,7 +595,7 @@ namespace DalneZa
                     chkReadRec.Checked = false;
                     chkPosted.Checked = false;
                     FY_UserModuleRightAgent agent = new FY_UserModuleRightAgent();
-                    string[] vers = SystemPublic.strVersion.Split(',');
+                    string[] vers = SystemPublic.strVersion.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     string strVersion = "";
                     for (int i = 0; i < vers.Length; i++)
                     {

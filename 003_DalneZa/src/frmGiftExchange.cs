@@ -205,7 +205,7 @@ namespace DalneZa
                 btnOK.Enabled = bPost;
                 string s = "";
                 if (SystemPublic.CustomerID != 0)
-                    s += " AND CustID = " + SystemPublic.CustomerID;
+                    s += " AND CustomerID = " + SystemPublic.CustomerID;
                 if (SystemPublic.AgentID != 0)
                     s += " AND AgentID = " + SystemPublic.AgentID;
                 beGift.sWhere = s;

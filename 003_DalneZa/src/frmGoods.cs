@@ -236,7 +236,7 @@ namespace DalneZa
             txtMinutes.Text = "0";
             txtMoneys.Text = "0";
             txtisBuyByScore.Checked = false;
-            txtNeedScore.Text = "";
+            txtNeedScore.Text = "0";
             txtisJETC.Checked = false;
             txtisCTC.Checked = false;
 
@@ -299,7 +299,7 @@ namespace DalneZa
                     txtID.Text = dt.Rows[iRowCurrent]["ID"].ToString();
                     txtNo.Text = dt.Rows[iRowCurrent]["No"].ToString();
                     txtName.Text = dt.Rows[iRowCurrent]["Name"].ToString();
-                    txtTypeID.SelectedValue = dt.Rows[iRowCurrent]["TypeID"].ToString();
+                    txtTypeID.SelectedValue = dt.Rows[iRowCurrent]["TypeID"];
                     txtPrice.Text = dt.Rows[iRowCurrent]["Price"].ToString();
                     txtisDiscount.Checked = Unit.ToBool(dt.Rows[iRowCurrent]["isDiscount"]);
                     txtisJF.Checked = Unit.ToBool(dt.Rows[iRowCurrent]["isJF"]);

@@ -49,6 +49,8 @@ namespace DalneZa
             SystemPublic.CurrStufCount = common.GetStufCount();
             SystemPublic.CurrMemberCount = common.GetMemberCount();
             SystemPublic.CurrPosCount = common.GetPOSCount("");
+            // 本店铺的系统设置(结账后打印、小票打印机等), 各窗体直接读 SystemSettings
+            SystemSettings.ReadSetting();
             return true;
         }
         #endregion

@@ -90,6 +90,11 @@ namespace DalneZa
                 Unit.ShowWarnMsg("您没有权限打开该模块!");
                 return;
             }
+            if (strTag == "rightform")
+            {
+                OpenRightForm();
+                return;
+            }
             foreach (Form child in this.MdiChildren)
             {
                 if (child.Tag != null && child.Tag.ToString() == strTag)
@@ -133,7 +138,6 @@ namespace DalneZa
                 case "membergrade": return new frmMemberGrade();
                 case "storequery": return new frmStoreQuery();
                 case "stuf": return new frmStuf();
-                case "rightform": return new frmRightForm();
                 case "custadmin": return new frmCustAdmin();
                 case "agentcust": return new frmAgentCust();
                 case "ywyset": return new frmYWYSet();
@@ -144,6 +148,63 @@ namespace DalneZa
                 case "moneyinout": return new Report.frmMoneyInOut();
                 case "rptmembertj": return new Report.rptMemberTJ();
                 default: return null;
+            }
+        }
+        #endregion
+
+        #region 用户权限
+        /// <summary>
+        /// 用户权限: 先选员工(用户权限, FY_UserModuleRight)或部门(组织权限, FY_GroupModuleRight),
+        /// 再以 frmRightForm(ID, "user"/"group") 打开; 员工和部门按操作员的店铺和代理商取(同 frmStuf)
+        /// </summary>
+        private void OpenRightForm()
+        {
+            DataTable list = new DataTable();
+            list.Columns.Add("Type");
+            list.Columns.Add("ID");
+            list.Columns.Add("No");
+            list.Columns.Add("Name");
+            list.Columns.Add("Text");
+            string strWhere = " AND CustomerID = " + SystemPublic.CustomerID + " AND AgentID = " + SystemPublic.AgentID + " ";
+            string strStuf = NetTransport.NetTransport.Decompress(new FY_StufAgent().GetObjectsByFilter(NetTransport.NetTransport.Compress(strWhere)));
+            if (strStuf != Unit.ErrString)
+                foreach (DataRow row in Unit.StringToDataTable(strStuf).Rows)
+                    list.Rows.Add("user", row["ID"], row["No"], row["Name"], "员工: " + row["No"] + " " + row["Name"]);
+            string strDep = NetTransport.NetTransport.Decompress(SystemPublic.GetCommonAgent().GetComboxData("FY_DepartMent", " WHERE 1=1 " + strWhere));
+            if (strDep != Unit.ErrString)
+                foreach (DataRow row in Unit.StringToDataTable(strDep).Rows)
+                    list.Rows.Add("group", row["ID"], "", row["Name"], "部门: " + row["Name"]);
+
+            using (Form dlg = new Form())
+            {
+                ComboBox cmb = new ComboBox();
+                cmb.DropDownStyle = ComboBoxStyle.DropDownList;
+                cmb.SetBounds(20, 20, 300, 22);
+                cmb.DataSource = list;
+                cmb.DisplayMember = "Text";
+                Button ok = new Button();
+                ok.Text = "确定";
+                ok.DialogResult = DialogResult.OK;
+                ok.SetBounds(150, 60, 80, 25);
+                Button cancel = new Button();
+                cancel.Text = "取消";
+                cancel.DialogResult = DialogResult.Cancel;
+                cancel.SetBounds(240, 60, 80, 25);
+                dlg.Controls.AddRange(new Control[] { cmb, ok, cancel });
+                dlg.AcceptButton = ok;
+                dlg.CancelButton = cancel;
+                dlg.ClientSize = new System.Drawing.Size(340, 100);
+                dlg.FormBorderStyle = FormBorderStyle.FixedDialog;
+                dlg.StartPosition = FormStartPosition.CenterScreen;
+                dlg.Text = "用户权限 - 选择员工或部门";
+                if (dlg.ShowDialog(this) != DialogResult.OK || cmb.SelectedIndex < 0)
+                    return;
+                DataRow sel = list.Rows[cmb.SelectedIndex];
+                frmRightForm form = new frmRightForm(Unit.NullToInt(sel["ID"]), sel["Type"].ToString());
+                form.SetFormCaption(sel["No"].ToString(), sel["Name"].ToString());
+                form.Tag = "rightform";
+                form.MdiParent = this;
+                form.Show();
             }
         }
         #endregion

@@ -179,7 +179,7 @@ namespace DalneZa
 
                 if (this.txtMobile.Text.Trim() != "")
                 {
-                    if (_memberagent.isExit(NetTransport.NetTransport.Compress(" AND Mobiles='" + this.txtMobile.Text.Replace("'", "''") + "'")))
+                    if (_memberagent.isExit(NetTransport.NetTransport.Compress(" AND Mobile='" + this.txtMobile.Text.Replace("'", "''") + "'")))
                     {
                         FYUnit.Unit.ShowInfoMsg("手机号码已存在,请重新输入!");
                         this.txtMobile.Focus();

@@ -248,7 +248,7 @@ namespace DalneZa
                 if (_strType == "group")
                 {
                     if (_GroupAgent == null) _GroupAgent = new MidaRen.FY_GroupModuleRightAgent();
-                    string[] vers = SystemPublic.strVersion.Split(',');
+                    string[] vers = SystemPublic.strVersion.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     string strSql = "";
                     for (int i = 0; i < vers.Length; i++)
                     {
@@ -276,7 +276,7 @@ namespace DalneZa
                 else if (_strType == "user")
                 {
                     if (_StufAgent == null) _StufAgent = new MidaRen.FY_UserModuleRightAgent();
-                    string[] vers = SystemPublic.strVersion.Split(',');
+                    string[] vers = SystemPublic.strVersion.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     string strSql = "";
                     for (int i = 0; i < vers.Length; i++)
                     {

@@ -36,6 +36,21 @@ public partial class frmShopSimpleCheck : FormBase
 
     private void GetPayMent()
     {
+        try
+        {
+            //付款方式: 顺序即 AddQuickCheck 的付款方式号 (SelectedIndex + 1)
+            string strResult = NetTransport.NetTransport.Decompress(SystemPublic.GetCommonAgent().GetComboxData("payway", ""));
+            if (strResult != Unit.ErrString)
+            {
+                cmbPayment.DataSource = Unit.StringToDataTable(strResult);
+                cmbPayment.DisplayMember = "NAME";
+                cmbPayment.ValueMember = "ID";
+            }
+        }
+        catch (Exception ex)
+        {
+            Unit.WriteLog("frmShopSimpleCheck.GetPayMent:" + ex.Message);
+        }
     }
 
     private void btnReadCard_Click(object sender, EventArgs e)
@@ -71,7 +86,7 @@ public partial class frmShopSimpleCheck : FormBase
             System.Data.DataRow[] Drs = dtNow.Select(" (CardID ='" + strKey + "' or CardNo ='" + strKey + "' or Mobile ='" + strKey + "')");
             if (Drs.Length > 0)
             {
-                labCardID.Text = Drs[0]["CardID"].ToString();
+                labCardID.Text = Drs[0]["ID"].ToString();
                 labCardNo.Text = Drs[0]["CardNo"].ToString();
                 labCardName.Text = Drs[0]["Name"].ToString();
                 labGrade.Text = Drs[0]["GradeName"].ToString();
@@ -187,6 +202,19 @@ public partial class frmShopSimpleCheck : FormBase
                         return;
                     }
                 }
+                //快速消费: 成功返回消费单号, 失败返回 error 开头的信息
+                string strResult = new FY_CheckDetailAgent().AddQuickCheck(labCardID.Text, SystemPublic.CustomerID, SystemPublic.AgentID, SystemPublic.OperatorID, (cmbPayment.SelectedIndex + 1), Unit.NullToDouble(txtMoneyAdd.Text), txtRemark.Text, true);
+                if (strResult.Substring(0, 5) != "error")
+                {
+                    Unit.ShowWarnMsg("消费成功!");
+                    SystemPublic.WriteLog(this.Text, "会员快速消费", "会员:" + labCardName.Text + " 消费单号:" + strResult);
+                    if (SystemSettings.bPrint) { PrintData(strResult); }
+                    ClearData();
+                }
+                else
+                {
+                    Unit.ShowWarnMsg(strResult);
+                }
             }
         }
         catch (Exception ex)
@@ -203,8 +231,25 @@ public partial class frmShopSimpleCheck : FormBase
         wdf.Caption = "消费成功,正在打印小票,请稍等..";
         try
         {
+            //本单积分
+            DataTable dt = Unit.StringToDataTable(NetTransport.NetTransport.Decompress(new FY_CheckDetailAgent().GetCheckInfo(strBill)));
+            string strScore = dt.Rows.Count > 0 ? dt.Rows[0]["AllScore"].ToString() : "0";
+            DevExpress.XtraReports.UI.XtraReport rpt = DevExpress.XtraReports.UI.XtraReport.FromFile(System.IO.Path.Combine(Application.StartupPath, @"RptFiles\CheckReport.repx"), true);
+            rpt.PrintingSystem = new DevExpress.XtraPrinting.PrintingSystem();
+            rpt.Parameters["BillNo"].Value = strBill;
+            rpt.Parameters["CustNo"].Value = SystemPublic.CustomerNo;
+            rpt.Parameters["CustNa"].Value = SystemPublic.CustomerNa;
+            rpt.Parameters["Date"].Value = SystemPublic.ServerDate.ToString();
+            rpt.Parameters["Time"].Value = DateTime.Now.ToShortTimeString();
+            rpt.Parameters["CardNo"].Value = labCardNo.Text;
+            rpt.Parameters["Amount"].Value = txtMoneyAdd.Text;
+            rpt.Parameters["Integral"].Value = strScore;
+            rpt.Parameters["TotalIntegral"].Value = Unit.NullToString(Unit.NullToDouble(labCurScore.Text) + Unit.NullToDouble(strScore));
+            rpt.Parameters["Operator"].Value = SystemPublic.OperatorNa;
+            rpt.Parameters["PiaoWei"].Value = SystemSettings.PiaoWei;
             wdf.Close();
             wdf.Dispose();
+            rpt.ShowPreviewDialog();
         }
         catch (Exception ex)
         {

@@ -231,7 +231,7 @@ namespace DalneZa
 				txtNo.Text = dt.Rows[iRowCurrent]["No"].ToString();
 				txtName.Text = dt.Rows[iRowCurrent]["Name"].ToString();
 				txtpwd.Text = FYUnit.Unit.DecryptEx(dt.Rows[iRowCurrent]["pwd"].ToString());
-				txtDepartID.SelectedValue = dt.Rows[iRowCurrent]["DepartID"].ToString();
+				txtDepartID.SelectedValue = FYUnit.Unit.NullToInt(dt.Rows[iRowCurrent]["DepartID"]);
 				
 				txtKeyMan.Text = dt.Rows[iRowCurrent]["KeyMan"].ToString();
 				txtTels.Text = dt.Rows[iRowCurrent]["Tels"].ToString();
@@ -618,7 +618,7 @@ namespace DalneZa
 					chkDeleteRec.Checked = false;
 					chkReadRec.Checked = false;
 					chkPosted.Checked = false;
-					string[] strVer = SystemPublic.strVersion.Split(new char[] { ',' });
+					string[] strVer = SystemPublic.strVersion.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 					string strSQLVer = "";
 					for (int i = 0; i < strVer.Length; i++)
 					{

@@ -512,7 +512,7 @@ namespace DalneZa
                 strFilter = strFilter + " AND Name like '%" + this.txtFindName.Text.Replace("'", "''") + "%'";
             }
 
-            strFilter = strFilter + " AND CustID = " + SystemPublic.CustomerID.ToString();
+            strFilter = strFilter + " AND CustomerID = " + SystemPublic.CustomerID.ToString();
             strFilter = strFilter + " AND AgentID = " + SystemPublic.AgentID.ToString();
 
             OpenData(strFilter);

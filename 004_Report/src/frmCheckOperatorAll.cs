@@ -71,7 +71,20 @@ namespace Report
 
         public override void btnExport_Click(object sender, EventArgs e)
         {
-
+            try
+            {
+                string strFileName = Unit.ShowSaveFileDialog("Microsoft Excel Document", "Microsoft Excel|*.xls", this.Text);
+                if (strFileName != "")
+                {
+                    this.ExportToEx(strFileName);
+                    if (Unit.ShowQuestionMsg("是否打开导出的文件?") == DialogResult.Yes)
+                        Unit.OpenFile(strFileName);
+                }
+            }
+            catch (System.Exception ex)
+            {
+                Unit.ShowErrMsg(ex.Message, this.Text);
+            }
         }
         public override void btnPrint_Click(object sender, EventArgs e)
         {
@@ -80,6 +93,7 @@ namespace Report
                 if (gvData != null && gvData.GridControl != null)
                 {
                     string sprintTitle = "查询区间:" + dtStart.DateTime.ToString("yyyy-MM-dd") + "--" + dtEnd.DateTime.AddDays(1).ToString("yyyy-MM-dd"); ;
+                    PrintViewEx(fgControl, this.Text, sprintTitle + "    打印人:" + SystemPublic.OperatorNa, false);
                 }
             }
             catch (System.Exception ex)
@@ -218,12 +232,12 @@ namespace Report
 
                 if (dsOperator != "" && beOperator.Text == "已选择")
                 {
-                    strWhere += "   And G.No IN (  " + dsOperator + ")";
+                    strWhere += "   And C.No IN (  " + dsOperator + ")";
                 }
 
                 if (dsCustFind != "" && beCust.Text == "已选择")
                 {
-                    strWhere += "   And  D.No  IN (   " + dsCustFind + ")";
+                    strWhere += "   And  B.No  IN (   " + dsCustFind + ")";
                 }
 
                 return strWhere;

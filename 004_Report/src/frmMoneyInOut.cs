@@ -6,9 +6,9 @@ using FYUnit;
 namespace Report
 {
 	/// <summary>
-	/// Empty form with only its size and title set. It has no controls or logic yet.
+	/// 充值退款明细: FY_Report.GetMoneyInOutData, 按查询条件过滤
 	/// </summary>
-	public class frmMoneyInOut : System.Windows.Forms.Form
+	public class frmMoneyInOut : frmReportFindBase
 	{
 		/// <summary>
 		/// 必需的设计器变量。
@@ -21,6 +21,15 @@ namespace Report
 			// Windows 窗体设计器支持所必需的
 			//
 			InitializeComponent();
+			this.strDateField = "A.InputDate";
+			this.strCustField = "A.ShopNo";
+			this.strOperatorField = "E.No";
+			this.strCustNoField = "C.No";
+		}
+
+		protected override string GetReportData(string strWhere)
+		{
+			return _FY_Report.GetMoneyInOutData(strWhere);
 		}
 
 		/// <summary>
@@ -55,7 +64,7 @@ namespace Report
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(557, 355);
 			this.Name = "frmMoneyInOut";
-			this.Text = "frmMoneyInOut";
+			this.Text = "充值退款明细";
 			this.ResumeLayout(false);
 
 		}

@@ -326,10 +326,10 @@ namespace Report
         {
             try
             {
-                string str1 = "";
+                string str1 = " WHERE 1=1 ";
                 if (SystemPublic.CustomerID != 0)
                 {
-                    str1 = str1 + " And A.CustomerID=" + SystemPublic.CustomerID.ToString();
+                    str1 = str1 + " And A.CustID=" + SystemPublic.CustomerID.ToString();
                     this.labCust.Visible = false;
                     this.beCust.Visible = false;
                 }
@@ -344,23 +344,23 @@ namespace Report
                 }
                 if (this.dtStart.Text.Trim() != "")
                 {
-                    str1 = str1 + "  And A.InDate >= '" + this.dtStart.DateTime.ToString("yyyy-MM-dd") + "'";
+                    str1 = str1 + "  And A.InputDate >= '" + this.dtStart.DateTime.ToString("yyyy-MM-dd") + "'";
                 }
                 if (this.dtEnd.Text.Trim() != "")
                 {
-                    str1 = str1 + "  And A.InDate < '" + this.dtEnd.DateTime.AddDays(1.0).ToString("yyyy-MM-dd") + "'";
+                    str1 = str1 + "  And A.InputDate < '" + this.dtEnd.DateTime.AddDays(1.0).ToString("yyyy-MM-dd") + "'";
                 }
                 if ((this.dsMemberFind != "") && (this.beMember.Text == "已选择"))
                 {
-                    str1 = str1 + "   And C.ID  IN (   " + this.dsMemberFind + ")";
+                    str1 = str1 + "   And A.Cardid  IN (   " + this.dsMemberFind + ")";
                 }
                 if ((this.dsOperator != "") && (this.beOperator.Text == "已选择"))
                 {
-                    str1 = str1 + "   And G.No IN (  " + this.dsOperator + ")";
+                    str1 = str1 + "   And A.OperatorNo IN (  " + this.dsOperator + ")";
                 }
                 if ((this.dsCustFind != "") && (this.beCust.Text == "已选择"))
                 {
-                    str1 = str1 + "   And  D.No  IN (   " + this.dsCustFind + ")";
+                    str1 = str1 + "   And  A.CustID  IN (SELECT ID FROM FY_vCustomer WHERE No IN (   " + this.dsCustFind + "))";
                 }
                 if (this.rgChgType.SelectedIndex == 0)
                 {
@@ -368,11 +368,11 @@ namespace Report
                 }
                 if (this.rgChgType.SelectedIndex == 1)
                 {
-                    return (str1 + "  And A.InputType = 0 ");
+                    return (str1 + "  And A.MsgTypeID = 0 ");
                 }
                 if (this.rgChgType.SelectedIndex == 2)
                 {
-                    str1 = str1 + "  And A.InputType = 1 ";
+                    str1 = str1 + "  And A.MsgTypeID = 1 ";
                 }
                 return str1;
             }

@@ -696,7 +696,7 @@ namespace Report
         {
             try
             {
-                string WhereString = "";
+                string WhereString = " WHERE 1=1 ";
                 if (SystemPublic.CustomerID != 0)
                 {
                     WhereString += " And A.CustID=" + SystemPublic.CustomerID.ToString();

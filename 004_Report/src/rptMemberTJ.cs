@@ -191,16 +191,16 @@ namespace Report
 
                 if (dsMemberFind != "" && beMember.Text == "已选择")
                 {
-                    sWhere += "   And C.ID  IN (   " + dsMemberFind + ")";
+                    sWhere += "   And B.ID  IN (   " + dsMemberFind + ")";
                 }
 
                 if (dsOperator != "" && beOperator.Text == "已选择")
                 {
-                    sWhere += "   And G.No IN (   " + dsOperator + ")";
+                    sWhere += "   And E.No IN (   " + dsOperator + ")";
                 }
                 if (dsCustFind != "" && beCust.Text == "已选择")
                 {
-                    sWhere += "   And  D.No  IN (   " + dsCustFind + ")";
+                    sWhere += "   And  C.No  IN (   " + dsCustFind + ")";
                 }
 
 

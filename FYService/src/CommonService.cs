@@ -89,6 +89,30 @@ namespace FYService
         }
         #endregion
 
+        #region 取得当前服务器的系统设置中的某项值
+        /// <summary>
+        /// 取得当前服务器的系统设置中的某项值
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public string GetSystemSetting(string Name)
+        {
+            return _BLL.GetSystemSetting(Name);
+        }
+        #endregion
+
+        #region 设置当前服务器的系统设置中的某项值
+        /// <summary>
+        /// 设置当前服务器的系统设置中的某项值
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("CredentialSoapHeaderValue")]
+        public bool SetSystemOptions(string Name, string Value)
+        {
+            return _BLL.SetSystemOptions(Name, Value);
+        }
+        #endregion
+
         #region 取得模块授权情况
         /// <summary>
         /// 取得模块授权情况

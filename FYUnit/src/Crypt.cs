@@ -26,15 +26,25 @@ namespace FYUnit
         #endregion
 
         #region 解密
+        /// <summary>
+        /// 不能用该密钥解密的文本得空串: 调用者按返回值判断(如 Common.isRegedNow 的 sRegInfos.Length &lt; 2)
+        /// </summary>
         public static string Decrypt(string strText, string strKey)
         {
             using (DESCryptoServiceProvider des = CreateDes(strKey))
             {
-                byte[] input = new byte[(strText ?? "").Length / 2];
-                for (int i = 0; i < input.Length; i++)
-                    input[i] = Convert.ToByte(strText.Substring(i * 2, 2), 16);
-                byte[] output = des.CreateDecryptor().TransformFinalBlock(input, 0, input.Length);
-                return Encoding.UTF8.GetString(output);
+                try
+                {
+                    byte[] input = new byte[(strText ?? "").Length / 2];
+                    for (int i = 0; i < input.Length; i++)
+                        input[i] = Convert.ToByte(strText.Substring(i * 2, 2), 16);
+                    byte[] output = des.CreateDecryptor().TransformFinalBlock(input, 0, input.Length);
+                    return Encoding.UTF8.GetString(output);
+                }
+                catch (Exception ex) when (ex is CryptographicException || ex is FormatException)
+                {
+                    return "";
+                }
             }
         }
         #endregion

@@ -211,6 +211,19 @@ namespace DevExpress.XtraBars.Docking
             base.OnControlAdded(e);
             if (e.Control is ControlContainer) { e.Control.Dock = DockStyle.Fill; e.Control.BringToFront(); }
         }
+        /// <summary>A docked panel keeps the form's edge whatever its z-order: it docks before the parent's other controls.</summary>
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent != null)
+                Parent.Layout += (s, a) =>
+                {
+                    Control p = s as Control;
+                    if (p != Parent) return;
+                    for (int i = p.Controls.GetChildIndex(this) + 1; i < p.Controls.Count; i++)
+                        if (!(p.Controls[i] is DockPanel)) { SendToBack(); return; }
+                };
+        }
     }
 
     /// <summary>停靠管理器: finds its panels by name.</summary>

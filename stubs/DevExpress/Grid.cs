@@ -410,6 +410,11 @@ namespace DevExpress.XtraGrid.Views.Base
             if (g == null || g.Columns.Count != Columns.Count) return;
             var order = new List<GridColumn>(Columns);
             order.Sort((a, b) => a.SortKey != b.SortKey ? a.SortKey.CompareTo(b.SortKey) : Columns.IndexOf(a).CompareTo(Columns.IndexOf(b)));
+            // shown columns already in this order are left alone (Mono's DataGridView mixes them up when each is set again)
+            var shown = order.FindAll(c => c.Visible && c.Col != null && c.Col.DataGridView == g);
+            bool inOrder = true;
+            for (int i = 1; i < shown.Count; i++) if (shown[i - 1].Col.DisplayIndex > shown[i].Col.DisplayIndex) inOrder = false;
+            if (inOrder) return;
             for (int i = 0; i < order.Count; i++) if (order[i].Col != null && order[i].Col.DataGridView == g) order[i].Col.DisplayIndex = i;
         }
 
@@ -657,7 +662,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.MultiSelect = OptionsSelection.MultiSelect;
             if (_indicatorWidth > 0) g.RowHeadersWidth = _indicatorWidth;
             if (OptionsView.EnableAppearanceOddRow || OptionsView.EnableAppearanceEvenRow) g.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(240, 244, 250);
+            bool wasFill = g.AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.Fill;
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            // leaving fill mode keeps the squeezed fill widths: the columns get their own widths back
+            if (wasFill && !OptionsView.ColumnAutoWidth) foreach (var c in Columns) if (c.Col != null) c.Col.Width = Math.Max(2, c.Width);
             GridControl.Footer.Visible = OptionsView.ShowFooter;
             GridControl.Footer.Invalidate();
         }
