@@ -8,7 +8,7 @@ INSERT INTO FY_Agent (ID, No, Name, BankFL, UserName, Account) VALUES
 -- One shop of that agent.
 INSERT INTO FY_Customer (ID, No, Name, Type, QYZheKou, TiChengRate, GGTiCheng, Province, City, Aare,
     ParentShop, KeyMan, Tel, Mobile, Address, Email, BankName, BankID, BankNo, CustAdmin, CustPwd) VALUES
-    (1, '0001', '默认店铺', 10, 0, 0, 0, '', '', '', 1, '', '', '', '', '', '', '', '', '', '');
+    (1, '0002', '默认店铺', 10, 0, 0, 0, '', '', '', 1, '', '', '', '', '', '', '', '', '', '');
 
 INSERT INTO FY_DepartMent (ID, No, Name, CustomerID, AgentID) VALUES
     (1, '01', '管理部', 0, 1);
