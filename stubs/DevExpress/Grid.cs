@@ -347,12 +347,23 @@ namespace DevExpress.XtraGrid.Views.Base
                 e.Value = c.DisplayFormat.Format(e.Value);
                 e.FormattingApplied = true;
             };
+            // Mono's CurrencyManager begins an edit of the first row when it binds, or when an empty list gets rows;
+            // the view holds no row in edit, so a value written through a DataRowView is the row's current value
+            g.DataBindingComplete += (s, e) => EndRowEdit();
+            g.RowsAdded += (s, e) => EndRowEdit();
             g.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
             g.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
             AttachMore(g);
             GridControl.RefreshDataSource();
         }
         internal virtual void AttachMore(DataGridView g) { }
+
+        void EndRowEdit()
+        {
+            var g = Grid;
+            if (g == null || g.DataSource == null || g.BindingContext == null || g.IsCurrentCellInEditMode) return;
+            (g.BindingContext[g.DataSource, g.DataMember] as CurrencyManager)?.EndCurrentEdit();
+        }
 
         internal GridColumn ColumnOf(int index)
         {

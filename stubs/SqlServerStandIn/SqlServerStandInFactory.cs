@@ -108,22 +108,45 @@ namespace SqlServerStandIn
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
+            // 结果集先读进内存: 过程要在同一连接上取回 OUTPUT/RETURN, 列类型要换成 SQL Server 返回的类型
+            HashSet<string> bits = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            DataSet ds = new DataSet();
             if (CommandType != CommandType.StoredProcedure)
             {
-                _inner.CommandText = TSqlRewriter.Rewrite(CommandText);
-                return _inner.ExecuteReader(behavior);
+                _inner.CommandText = TSqlRewriter.Rewrite(CommandText, bits);
+                new MySqlDataAdapter(_inner).Fill(ds);
             }
-            // 过程的结果集先读进内存，才能在同一连接上取回 OUTPUT/RETURN
-            List<KeyValuePair<MySqlParameter, string>> outs;
-            DataSet ds = new DataSet();
-            using (MySqlCommand call = BuildCall(out outs))
+            else
             {
-                new MySqlDataAdapter(call).Fill(ds);
+                List<KeyValuePair<MySqlParameter, string>> outs;
+                using (MySqlCommand call = BuildCall(out outs))
+                {
+                    new MySqlDataAdapter(call).Fill(ds);
+                }
+                ReadBack(outs);
             }
-            ReadBack(outs);
             if ((behavior & CommandBehavior.CloseConnection) != 0) _inner.Connection.Close();
-            if (ds.Tables.Count == 0) ds.Tables.Add(); // 过程没有结果集时给一个空表
-            return ds.CreateDataReader();
+            if (ds.Tables.Count == 0) ds.Tables.Add(); // 没有结果集时给一个空表
+            return SqlServerTypes(ds, bits).CreateDataReader();
+        }
+
+        // SQL Server 的列类型: CAST(x AS BIT) 是 bit; COUNT 和 int 之间的运算是 int
+        // (库中没有 bigint 列, MariaDB 的 BIGINT 结果只出自这些)
+        private static DataSet SqlServerTypes(DataSet ds, ICollection<string> bits)
+        {
+            DataSet typed = new DataSet();
+            foreach (DataTable dt in ds.Tables)
+            {
+                DataTable t = dt.Clone();
+                foreach (DataColumn c in t.Columns)
+                {
+                    if (bits.Contains(c.ColumnName)) c.DataType = typeof(bool);
+                    else if (c.DataType == typeof(long)) c.DataType = typeof(int);
+                }
+                foreach (DataRow r in dt.Rows) t.Rows.Add(r.ItemArray);
+                typed.Tables.Add(t);
+            }
+            return typed;
         }
 
         protected override void Dispose(bool disposing) { if (disposing) _inner.Dispose(); base.Dispose(disposing); }

@@ -22,7 +22,8 @@ namespace SqlServerStandIn
             { "120", "%Y-%m-%d %H:%i:%s" }
         };
 
-        public static string Rewrite(string sql)
+        /// <param name="bitColumns">收集 CAST(x AS BIT) 的列别名(SQL Server 把这些列作为 bit 返回), 可为 null</param>
+        public static string Rewrite(string sql, ICollection<string> bitColumns = null)
         {
             if (string.IsNullOrEmpty(sql)) return sql;
             List<string> t = Token.Matches(sql).Cast<Match>().Select(m => m.Value).ToList();
@@ -49,6 +50,10 @@ namespace SqlServerStandIn
                 int bit = Prev(t, close), asKw = bit > 0 ? Prev(t, bit) : -1;
                 if (close < 0 || bit < 0 || asKw < 0 || !Is(t[bit], "BIT") || !Is(t[asKw], "AS")) continue;
                 t[i] = ""; t[asKw] = "<>"; t[bit] = "0";
+                // 列别名: CAST(...) AS 名称 或 CAST(...) 名称
+                int alias = Next(t, close);
+                if (alias >= 0 && Is(t[alias], "AS")) alias = Next(t, alias);
+                if (bitColumns != null && alias >= 0 && IsName(t[alias]) && !Is(t[alias], "FROM")) bitColumns.Add(t[alias].Trim('`'));
             }
             #endregion
 
