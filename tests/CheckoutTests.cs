@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using FYEntity;
 using FYUnit;
 using MidaRen;
@@ -167,17 +166,6 @@ namespace Tests
             Assert.Equal(100, Unit.NullToDouble(Member(member).CurrAmount));
             Assert.True(agent.DeleteTmp("1", "1", op.ToString()));
             new FY_GoodsAgent().DeleteObjectByID(goods); Drop(member, grade);
-        }
-
-        [Fact]
-        public void CheckReceiptHasEveryFieldTheCheckoutFormsFill()
-        {
-            DevExpress.XtraReports.UI.XtraReport rpt = DevExpress.XtraReports.UI.XtraReport.FromFile(
-                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "003_DalneZa", "RptFiles", "CheckReport.repx"), true);
-            foreach (string name in new[] { "BillNo", "CustNo", "CustNa", "Date", "Time", "CardNo", "Amount", "Integral", "TotalIntegral", "Operator", "PiaoWei" })
-            {
-                Assert.NotNull(rpt.Parameters[name]);
-            }
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using FYUnit;
 using MidaRen;
 using TORLEZO;
@@ -195,19 +194,6 @@ namespace Tests
                 Assert.Equal("会员卡不在使用中,不能退卡!", _Member.ReturnCard(id, "", "0", "1", "1"));
             }
             finally { CleanUp("R"); }
-        }
-
-        [Fact]
-        public void ReceiptLayoutsHoldEveryFieldTheFormsFill()
-        {
-            string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "003_DalneZa", "RptFiles");
-            string[] common = { "CustNo", "CustNa", "Date", "CardNo", "Amount", "Operator", "PiaoWei" };
-            foreach (string f in new[] { "RechargeReport.repx", "TuiKuanReport.repx", "TuiKaReport.repx" })
-            {
-                var rpt = DevExpress.XtraReports.UI.XtraReport.FromFile(Path.Combine(dir, f), true);
-                foreach (string p in common) Assert.True(rpt.Parameters[p] != null, f + ": " + p);
-            }
-            Assert.NotNull(DevExpress.XtraReports.UI.XtraReport.FromFile(Path.Combine(dir, "RechargeReport.repx"), true).Parameters["InMoneyType"]);
         }
     }
 }

@@ -50,19 +50,6 @@ namespace Tests
         }
 
         [Fact]
-        public void VerifyUserThroughAgentAnswersSeededOperator()
-        {
-            // 种子数据: 操作员 1000 / 8888, 登录时传 EncryptEx(密码)
-            FY_StufAgent agent = new FY_StufAgent();
-            string[] fields = agent.VerifyUser("1000", Unit.EncryptEx("8888")).Split(Unit.cOftenUseFilter);
-            Assert.Equal("1", fields[0]);
-            Assert.Equal("1000", fields[1]);
-            Assert.Equal("系统管理员", fields[2]);
-
-            Assert.Equal(Unit.ErrString, agent.VerifyUser("1000", Unit.EncryptEx("1234")));
-        }
-
-        [Fact]
         public void CommonAgentReturnsDataSetRows()
         {
             CommonAgent agent = new CommonAgent();

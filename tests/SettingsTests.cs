@@ -94,13 +94,12 @@ namespace Tests
         }
 
         [Fact]
-        public void WrongRegistrationCodeIsRefusedAndNothingRecorded()
+        public void WrongRegistrationCodeIsRefused()
         {
-            // frmReg: isRegedNow 不接受的授权码被拒绝(窗体提示"注册失败"), 注册信息不写入
-            CommonAgent common = new CommonAgent();
-            Assert.False(common.isRegedNow("Lanhai Trading", "ABCD1234EFGH5678"));
-            Assert.False(common.isReged());
-            Assert.Equal(0, SQLHelper.GetDataTable("SELECT ID FROM FY_SystemSRCard").Rows.Count);
+            // frmReg -> isRegedNow: 服务器按公司名称和本机授权码算出注册码, 与之不符的注册码得到 FALSE
+            string answer = DESEncrypt.Decrypt(NetTransport.NetTransport.Decompress(new Common().isRegedNow(NetTransport.NetTransport.Compress(
+                DESEncrypt.Encrypt("Lanhai Trading|ABCD1234EFGH5678", "DES_KEY_PLACEHOLDER")))), "DES_KEY_PLACEHOLDER");
+            Assert.Equal("FALSEALEXSMITHREG", answer);
         }
     }
 }

@@ -366,7 +366,12 @@ namespace TORLEZO
             }
             catch (Exception ex)
             {
-                Unit.WriteLog("Common.GetSystemSetting:" + ex.Message, false);
+                string s = "";
+                s += "错误:\r\n";
+                s += "模块名称:　 Common\r\n";
+                s += "函数名称:　 GetSystemSetting \r\n";
+                s += "错误信息:   " + ex.Message + "\r\n";
+                Unit.WriteLog(s, false);
                 return null;
             }
         }
@@ -383,7 +388,12 @@ namespace TORLEZO
             }
             catch (Exception ex)
             {
-                Unit.WriteLog("Common.SetSystemOptions:" + ex.Message, false);
+                string s = "";
+                s += "错误:\r\n";
+                s += "模块名称:　 Common\r\n";
+                s += "函数名称:　 SetSystemOptions \r\n";
+                s += "错误信息:   " + ex.Message + "\r\n";
+                Unit.WriteLog(s, false);
                 return false;
             }
         }

@@ -89,7 +89,7 @@ namespace DalneZa
             try
             {                
                 strWhere = "";                
-                strWhere = strWhere + " And A.InputDate >= '" + DateTime.Now.ToString("yyyy-MM-01") + "' ";
+                strWhere = strWhere + " And A.CardID = '" + labID.Text.Trim().Replace("'", "''") + "' ";
                 if (SystemPublic.AgentID != 0)
                 {
                     strWhere = strWhere + " And A.AgentID =  " + SystemPublic.AgentID.ToString();

@@ -23,8 +23,8 @@ namespace DalneZa
         {
             // Value is treated as a position in the list, not as an item value. With three items,
             // 2 selects the last one and 3 clears the selection.
-            if (Cbo.Items.Count > FYUnit.Unit.ToInt(Value))
-                Cbo.SelectedIndex = FYUnit.Unit.ToInt(Value);
+            if (Cbo.Items.Count > FYUnit.Unit.ToInt32(Value))
+                Cbo.SelectedIndex = FYUnit.Unit.ToInt32(Value);
             else
                 Cbo.SelectedIndex = -1;
         }

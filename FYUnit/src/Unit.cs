@@ -50,7 +50,7 @@ namespace FYUnit
             return (int)NullToDouble(obj);
         }
 
-        public static int ToInt(object obj)
+        public static int ToInt32(object obj)
         {
             return NullToInt(obj);
         }

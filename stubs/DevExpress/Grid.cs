@@ -93,12 +93,10 @@ namespace DevExpress.XtraGrid
         {
             SummaryType = summaryType;
             FieldName = fieldName;
-            ShowInColumn = showInColumn;
             DisplayFormat = displayFormat;
         }
         public SummaryItemType SummaryType { get; set; }
         public string FieldName { get; set; }
-        public GridColumn ShowInColumn { get; set; }
         public string DisplayFormat { get; set; }
     }
 
@@ -270,12 +268,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
-        {
-            PrevFocusedRowHandle = prevFocusedRowHandle;
-            FocusedRowHandle = focusedRowHandle;
-        }
-        public int PrevFocusedRowHandle { get; }
+        public FocusedRowChangedEventArgs(int focusedRowHandle) { FocusedRowHandle = focusedRowHandle; }
         public int FocusedRowHandle { get; }
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
@@ -433,9 +426,8 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             int now = FocusedRowHandle;
             if (now == _lastFocused) return;
-            int prev = _lastFocused;
             _lastFocused = now;
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(now));
         }
 
         /// <summary>The GridControl's DataSource, which the view shows.</summary>
@@ -593,16 +585,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class RowCellClickEventArgs : MouseEventArgs
     {
-        public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column, object cellValue)
+        public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column)
             : base(e.Button, e.Clicks, e.X, e.Y, e.Delta)
         {
             RowHandle = rowHandle;
             Column = column;
-            CellValue = cellValue;
         }
         public int RowHandle { get; }
         public GridColumn Column { get; }
-        public object CellValue { get; }
     }
     public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
 
@@ -662,7 +652,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         void OnRowCellClick(DataGridViewCellMouseEventArgs e)
         {
             var col = e.ColumnIndex >= 0 ? ColumnOf(e.ColumnIndex) : null;
-            RowCellClick?.Invoke(this, new RowCellClickEventArgs(e, e.RowIndex, col, GetRowCellValue(e.RowIndex, col)));
+            RowCellClick?.Invoke(this, new RowCellClickEventArgs(e, e.RowIndex, col));
         }
 
         internal override void AfterBind()

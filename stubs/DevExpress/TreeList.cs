@@ -1,5 +1,5 @@
 // Stand-in for DevExpress XtraTreeList built on Windows Forms, written from the project's callers (not the real
-// product). A TreeList shows a DataTable as a tree (rows linked by KeyFieldName/ParentFieldName) in a
+// product). A TreeList shows a DataTable as a tree (rows linked by their ID and ParentID columns) in a
 // DataGridView, indenting each node by its level; a click on the first column opens or closes a node.
 using System;
 using System.Collections.ObjectModel;
@@ -106,8 +106,7 @@ namespace DevExpress.XtraTreeList
             };
         }
 
-        public string KeyFieldName { get; set; } = "ID";
-        public string ParentFieldName { get; set; } = "ParentID";
+        const string KeyFieldName = "ID", ParentFieldName = "ParentID";
         public TreeListColumnCollection Columns { get; } = new TreeListColumnCollection();
         public TreeListNodes Nodes { get; } = new TreeListNodes();
         public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
