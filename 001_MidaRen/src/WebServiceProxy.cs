@@ -140,9 +140,10 @@ namespace MidaRen
                 MethodInfo method = serviceType.GetMethod(MathodName);
                 return method.Invoke(service, args);
             }
-            catch
+            catch (Exception ex)
             {
-                return null;
+                Exception inner = ex.InnerException ?? ex;
+                throw new Exception(inner.Message, new Exception(inner.StackTrace));
             }
         }
         #endregion
