@@ -1008,7 +1008,7 @@ namespace TORLEZO
             try
             {
                 _Sql.Length = 0;
-                _Sql.AppendLine("UPDATE [DalneZa] Set Status = 0  Where ID='" + sID.Replace("'", "''") + "'");
+                _Sql.AppendLine("UPDATE [DalneZa] Set Status = 0, EffectDate = DATEADD(day, " + int.Parse(days) + ", EffectDate)  Where ID='" + sID.Replace("'", "''") + "'");
                 _Sql.Append("; SELECT @@ROWCOUNT  ");
 
                 return (SQLHelper.ExecuteSql(_Sql.ToString())) > 0;

@@ -75,6 +75,19 @@ namespace SqlServerStandIn
             }
             #endregion
 
+            #region DATEADD(part, n, d) -> DATE_ADD(d, INTERVAL n part)
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!Is(t[i], "DATEADD")) continue;
+                int open = Next(t, i);
+                int close = open < 0 || t[open] != "(" ? -1 : Match(t, open);
+                List<string> args = close < 0 ? null : SplitArgs(t, open, close);
+                if (args == null || args.Count != 3) continue;
+                t[i] = "DATE_ADD(" + args[2].Trim() + ", INTERVAL " + args[1].Trim() + " " + args[0].Trim() + ")";
+                for (int k = i + 1; k <= close; k++) t[k] = "";
+            }
+            #endregion
+
             #region 字符串用 + 连接 -> CONCAT(...)
             for (int i = 0; i < t.Count; i++)
             {
