@@ -623,7 +623,7 @@ namespace DalneZa
             string strErr;
             try
             {
-                if (i < 0 || i > gridView1.RowCount || dt.Rows.Count <= 0)
+                if (i < 0 || i >= dt.Rows.Count || dt.Rows.Count <= 0)
                 {
                     ucOperatorButtons1.SetNoDataStatues();
                     labID.Text = "-1";
@@ -683,12 +683,12 @@ namespace DalneZa
                     dt.Rows.Remove(Dr);
                 }
                 AllowEdit(false);
-                if ((iRowCurrent - 1) > 0)
+                if ((iRowCurrent - 1) >= 0)
                 {
                     iRowCurrent = iRowCurrent - 1;
-                    ShowData(iRowCurrent - 1);
+                    ShowData(iRowCurrent);
                 }
-                else if (iRowCurrent <= dt.Rows.Count && iRowCurrent == 1)
+                else if (dt.Rows.Count > 0)
                 {
                     iRowCurrent = 0;
                     ShowData(0);
@@ -835,6 +835,7 @@ namespace DalneZa
                     {
                         ucOperatorButtons1.CancelSave = true;
                         Unit.ShowWarnMsg("新增失败!");
+                        return;
                     }
 
                 }
@@ -878,6 +879,7 @@ namespace DalneZa
                     {
                         ucOperatorButtons1.CancelSave = true;
                         Unit.ShowWarnMsg("修改失败!");
+                        return;
                     }
                 }
                 ShowData(iRowCurrent);
@@ -958,7 +960,7 @@ namespace DalneZa
 
         private void gridView1_RowCellClick(object sender, DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs e)
         {
-            ShowData(e.RowHandle);
+            ShowData(gridView1.GetDataSourceRowIndex(e.RowHandle));
         }
 
         private void btnFind_Click(object sender, EventArgs e)

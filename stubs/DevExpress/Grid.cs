@@ -466,6 +466,13 @@ namespace DevExpress.XtraGrid.Views.Base
             return dataSourceIndex;
         }
 
+        /// <summary>The DataSource row index of a handle (the handle itself while the view is unsorted).</summary>
+        public int GetDataSourceRowIndex(int rowHandle)
+        {
+            var row = GetDataRow(rowHandle);
+            return row == null ? rowHandle : row.Table.Rows.IndexOf(row);
+        }
+
         internal DataRow GetDataRow(int rowHandle)
         {
             var g = Grid;
