@@ -28,6 +28,7 @@ namespace DalneZa
         private WaitDialogForm fs = new WaitDialogForm();
 
         private string strFilter = "";
+        private bool bRight;
 
         public frmCheck()
         {
@@ -37,7 +38,6 @@ namespace DalneZa
         #region 界面初始操作
         private void frmCheck_Load(object sender, EventArgs e)
         {
-            bool bRight;
 
 
             try
@@ -493,9 +493,9 @@ namespace DalneZa
             labYinFuJinE.Text = dTotalYinFu.ToString();
             labGetJiFen.Text = dTotalScore.ToString();
 
-            // The pay and edit buttons are turned on and off only by the row count, and this
-            // overrides the rights check done at load.
-            if (fg1.RowCount > 0)
+            // The pay and edit buttons are turned on only when there are rows and the operator
+            // holds posting rights, as checked at load.
+            if (fg1.RowCount > 0 && bRight)
             {
                 btnEditPrice.Enabled = true;
                 btnEditQuantity.Enabled = true;
