@@ -174,7 +174,7 @@ namespace DalneZa
         {
             try
             {
-                if (i < 0 || i > gridView1.RowCount || dt.Rows.Count <= 0)
+                if (i < 0 || i >= dt.Rows.Count || dt.Rows.Count <= 0)
                 {
                     ucOperatorButtons1.SetNoDataStatues();
                     return;
@@ -254,12 +254,12 @@ namespace DalneZa
                     dt.Rows.Remove(dr);
                 }
                 AllowEdit(false);
-                if (iRowCurrent - 1 > 0)
+                if (iRowCurrent - 1 >= 0)
                 {
                     iRowCurrent--;
-                    ShowData(iRowCurrent-1);
+                    ShowData(iRowCurrent);
                 }
-                else if(iRowCurrent <= dt.Rows.Count && iRowCurrent==1)
+                else if (dt.Rows.Count > 0)
                 {
                     iRowCurrent = 0 ;
                     ShowData(0);
@@ -378,6 +378,7 @@ namespace DalneZa
                         ucOperatorButtons1.CancelSave = true;
 
                         Unit.ShowWarnMsg("新增失败!");
+                        return;
                     }
                 }
                 else if (ucOperatorButtons1.EditState == NavButtonState.Edit)
@@ -425,12 +426,13 @@ namespace DalneZa
                             dr["CustAgent"] = txtCustomer.strAgentID;
                             AllowEdit(false);
                         }
-                        else
-                        {
-                            ucOperatorButtons1.CancelSave = true;
+                    }
+                    else
+                    {
+                        ucOperatorButtons1.CancelSave = true;
 
-                            Unit.ShowWarnMsg("修改失败!");
-                        }
+                        Unit.ShowWarnMsg("修改失败!");
+                        return;
                     }
                 }
                 ShowData(iRowCurrent);
@@ -536,7 +538,7 @@ namespace DalneZa
                 {
                     btnChangeRight_Click(null, null);
                 }
-                ShowData(e.RowHandle);
+                ShowData(gridView1.GetDataSourceRowIndex(e.RowHandle));
             }
             catch { }
         }
