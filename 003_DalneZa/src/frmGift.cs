@@ -197,7 +197,7 @@ namespace DalneZa
         {
             try
             {
-                if (i < 0 || i > gridView1.RowCount || dt.Rows.Count <= 0)
+                if (i < 0 || i >= dt.Rows.Count || dt.Rows.Count <= 0)
                 {
                     this.ucOperatorButtons1.SetNoDataStatues();
                     return;
@@ -277,13 +277,13 @@ namespace DalneZa
                 }
 
                 AllowEdit(false);
-                if (iRowCurrent - 1 > 0)
+                if (iRowCurrent - 1 >= 0)
                 {
                     iRowCurrent = iRowCurrent - 1;
-                    ShowData(iRowCurrent - 1);
+                    ShowData(iRowCurrent);
 
                 }
-                else if (iRowCurrent <= dt.Rows.Count && iRowCurrent == 1)
+                else if (dt.Rows.Count > 0)
                 {
                     iRowCurrent = 0;
                     ShowData(0);
@@ -365,6 +365,7 @@ namespace DalneZa
                     {
                         ucOperatorButtons1.CancelSave = true;
                         Unit.ShowWarnMsg("新增失败!");
+                        return;
                     }
                 }
                 else if (ucOperatorButtons1.EditState == SollaRo.NavButtonState.Edit)
@@ -400,6 +401,12 @@ namespace DalneZa
                             ucOperatorButtons1.CancelSave = true;
                             Unit.ShowWarnMsg("修改失败!");
                         }
+                    }
+                    else
+                    {
+                        ucOperatorButtons1.CancelSave = true;
+                        Unit.ShowWarnMsg("修改失败!");
+                        return;
                     }
                 }
                 ShowData(iRowCurrent);
@@ -519,7 +526,7 @@ namespace DalneZa
         /// </summary>
         private void gridView1_RowCellClick(object sender, RowCellClickEventArgs e)
         {
-            ShowData(e.RowHandle);
+            ShowData(gridView1.GetDataSourceRowIndex(e.RowHandle));
         }
 
         /// <summary>
