@@ -58,6 +58,7 @@ namespace DalneZa
                     labGrade.Text = ar[0]["GradeName"].ToString();
                     labCurBank.Text = ar[0]["CurrAmount"].ToString();
                     labCurScore.Text = ar[0]["CurrIntegral"].ToString();
+                    beGift_AfterSelectDo();
                     labCompany.Text = ar[0]["CustName"].ToString();
                     labMobile.Text = ar[0]["Mobile"].ToString();
                     btnOK.Enabled = true;
@@ -156,6 +157,7 @@ namespace DalneZa
                 strError += "函数名称:　 btnOK_Click\r\n";
                 strError += "错误信息:   " + ex.Message + "\r\n";
                 Unit.WriteLog(strError);
+                Unit.ShowErrMsg("兑换出错,请查询兑换记录确认积分是否已扣除!\r\n" + ex.Message);
             }
         }
 
