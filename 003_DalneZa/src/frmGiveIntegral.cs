@@ -202,6 +202,7 @@ namespace DalneZa
                 strDebug += "函数名称:　 btnOK_Click\r\n";
                 strDebug += "错误信息:   " + ex.Message + "\r\n";
                 FYUnit.Unit.WriteLog(strDebug);
+                FYUnit.Unit.ShowErrMsg("赠送出错,请读卡核实积分是否已赠送!\r\n" + ex.Message);
             }
         }
 
