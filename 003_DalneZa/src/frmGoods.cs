@@ -287,7 +287,7 @@ namespace DalneZa
         {
             try
             {
-                if (i < 0 || i > gridView1.RowCount || dt.Rows.Count <= 0)
+                if (i < 0 || i >= dt.Rows.Count || dt.Rows.Count <= 0)
                 {
                     //设置按钮无数据状态
                     ucOperatorButtons1.SetNoDataStatues();
@@ -406,12 +406,12 @@ namespace DalneZa
                 }
                 //设置数据不可编辑状态
                 AllowEdit(false);
-                if (iRowCurrent - 1 > 0)
+                if (iRowCurrent - 1 >= 0)
                 {
                     iRowCurrent = iRowCurrent - 1;
                     ShowData(iRowCurrent);
                 }
-                else if ((iRowCurrent <= dt.Rows.Count) && (iRowCurrent == 1))
+                else if (dt.Rows.Count > 0)
                 {
                     iRowCurrent = 0;
                     ShowData(0);
@@ -530,6 +530,7 @@ namespace DalneZa
                     {
                         ucOperatorButtons1.CancelSave = true;
                         Unit.ShowWarnMsg("新增失败!");
+                        return;
                     }
 
                 }
@@ -592,6 +593,12 @@ namespace DalneZa
                         }
 
                     }
+                    else
+                    {
+                        ucOperatorButtons1.CancelSave = true;
+                        Unit.ShowWarnMsg("修改失败!");
+                        return;
+                    }
                 }
                 ShowData(iRowCurrent);
             }
@@ -628,6 +635,12 @@ namespace DalneZa
                 {
                     Unit.ShowWarnMsg("请先输入产品名称!");
                     txtName.Focus();
+                    return true;
+                }
+                if (txtTypeID.SelectedValue == null)
+                {
+                    Unit.ShowWarnMsg("请先选择产品类别!");
+                    txtTypeID.Focus();
                     return true;
                 }
                 //新增保存前判断此编号是否已存在
@@ -708,7 +721,7 @@ namespace DalneZa
 
         private void gridView1_RowCellClick(object sender, RowCellClickEventArgs e)
         {
-            ShowData(e.RowHandle);
+            ShowData(gridView1.GetDataSourceRowIndex(e.RowHandle));
         }
         private void btnFindClear_Click(object sender, EventArgs e)
         {
