@@ -211,7 +211,7 @@ namespace DalneZa
             try
             {
                 //加判断
-                if (i < 0 || i > gridView1.RowCount || dt.Rows.Count <= 0)
+                if (i < 0 || i >= dt.Rows.Count || dt.Rows.Count <= 0)
                 {
                     ucOperatorButtons1.SetNoDataStatues();
                     ClearData();
@@ -300,14 +300,14 @@ namespace DalneZa
                 }
                 AllowEdit(false);
                 //移动指针
-                if (iRowCurrent - 1 > 0)
+                if (iRowCurrent - 1 >= 0)
                 {
                     iRowCurrent--;
-                    ShowData(iRowCurrent - 1);
+                    ShowData(iRowCurrent);
                 }
                 else
                 {
-                    if (iRowCurrent <= dt.Rows.Count && iRowCurrent == 1)
+                    if (dt.Rows.Count > 0)
                     {
                         iRowCurrent = 0;
                         ShowData(0);
@@ -388,6 +388,7 @@ namespace DalneZa
                     {
                         ucOperatorButtons1.CancelSave = true;
                         FYUnit.Unit.ShowWarnMsg("新增失败!");
+                        return;
                     }
                 }
                 else if (ucOperatorButtons1.EditState == SollaRo.NavButtonState.Edit)  //修改
@@ -425,11 +426,12 @@ namespace DalneZa
                                 }
                             }
                         }
-                        else
-                        {
-                            ucOperatorButtons1.CancelSave = true;
-                            FYUnit.Unit.ShowWarnMsg("修改失败!");
-                        }
+                    }
+                    else
+                    {
+                        ucOperatorButtons1.CancelSave = true;
+                        FYUnit.Unit.ShowWarnMsg("修改失败!");
+                        return;
                     }
                 }
                 ShowData(iRowCurrent);
@@ -528,7 +530,7 @@ namespace DalneZa
 
         private void gridView1_RowCellClick(object sender, RowCellClickEventArgs e)
         {
-            ShowData(e.RowHandle);
+            ShowData(gridView1.GetDataSourceRowIndex(e.RowHandle));
         }
 
         private void gridView2_ValidatingEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
