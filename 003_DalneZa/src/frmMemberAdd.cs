@@ -107,6 +107,11 @@ namespace DalneZa
             DataTable dt;
             string ReturnStr;
 
+            if (this.cmbProvince.SelectedValue == null)
+            {
+                return;
+            }
+
             ReturnStr = NetTransport.NetTransport.Decompress(SystemPublic.GetCommonAgent().GetComboxData("city", " WHERE Father = " + this.cmbProvince.SelectedValue.ToString()));
 
             if (ReturnStr != FYUnit.Unit.ErrString)
@@ -283,7 +288,7 @@ namespace DalneZa
         private void cmbCardType_SelectedIndexChanged(object sender, EventArgs e)
         {
             DataTable dtCardType = ((DataTable)this.cmbCardType.DataSource);
-            if (dtCardType != null)
+            if (dtCardType != null && this.cmbCardType.SelectedValue != null)
             {
                 DataRow[] drCardType = dtCardType.Select("id=" + this.cmbCardType.SelectedValue.ToString());
 
