@@ -158,7 +158,7 @@ namespace DalneZa
             {
                 // Leaves the fields showing the previous row's values; an index equal to RowCount
                 // passes this check and fails at dt.Rows[i], which the catch only logs.
-                if (i < 0 || i > gridView1.RowCount || dt.Rows.Count <= 0)
+                if (i < 0 || i >= dt.Rows.Count || dt.Rows.Count <= 0)
                 {
                     ucOperatorButtons1.SetNoDataStatues();
                     return;
@@ -221,14 +221,12 @@ namespace DalneZa
                     dt.Rows.Remove(dr);
                 }
                 AllowEdit(false);
-                // With the current row at 3, this moves to 2 and then shows row 1, two places back
-                // from the deleted row.
-                if (iRowCurrent - 1 > 0)
+                if (iRowCurrent - 1 >= 0)
                 {
                     iRowCurrent--;
-                    ShowData(iRowCurrent - 1);
+                    ShowData(iRowCurrent);
                 }
-                else if (iRowCurrent <= dt.Rows.Count && iRowCurrent == 1)
+                else if (dt.Rows.Count > 0)
                 {
                     iRowCurrent = 0;
                     ShowData(0);
@@ -308,6 +306,7 @@ namespace DalneZa
                     {
                         ucOperatorButtons1.CancelSave = true;
                         Unit.ShowWarnMsg("新增失败!");
+                        return;
                     }
                 }
                 else if (ucOperatorButtons1.EditState == SollaRo.NavButtonState.Edit)
@@ -337,11 +336,12 @@ namespace DalneZa
                     {
                         ucOperatorButtons1.CancelSave = true;
                         Unit.ShowWarnMsg("修改失败!");
+                        return;
                     }
                 }
 
-                // Runs on success and failure alike, so after a failed edit the fields fall back
-                // to the stored row while the buttons stay in edit mode.
+                // Runs only after a successful save; a failed save returns above so the entered
+                // values stay in the fields while the buttons stay in edit mode.
                 ShowData(iRowCurrent);
 
             }
@@ -470,7 +470,7 @@ namespace DalneZa
 
         private void gridView1_RowCellClick(object sender, DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs e)
         {
-            ShowData(e.RowHandle);
+            ShowData(gridView1.GetDataSourceRowIndex(e.RowHandle));
         }
 
         private void btnFindClear_Click(object sender, EventArgs e)
