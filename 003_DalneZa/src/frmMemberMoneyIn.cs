@@ -678,6 +678,7 @@ namespace DalneZa
                     this.labGrade.Text          = dr[0]["GradeName"].ToString();
                     this.labCurBank.Text        = dr[0]["CurrAmount"].ToString();
                     this.labBeforeAdd.Text      = dr[0]["CurrAmount"].ToString();
+                    this.txtMoneyAdd_TextChanged(this.txtMoneyAdd, EventArgs.Empty);
                     this.labCurScore.Text       = dr[0]["CurrIntegral"].ToString();
                     this.labCompany.Text        = dr[0]["CustName"].ToString();
                     this.labMobile.Text         = dr[0]["Mobile"].ToString();
