@@ -632,6 +632,7 @@ namespace DalneZa
                     this.labGrade.Text = rowArray[0]["GradeName"].ToString();
                     this.labCurBank.Text = rowArray[0]["CurrAmount"].ToString();
                     this.labBeforeAdd.Text = rowArray[0]["CurrAmount"].ToString();
+                    this.txtMoneyBack_TextChanged(this.txtMoneyBack, EventArgs.Empty);
                     this.labCurScore.Text = rowArray[0]["CurrIntegral"].ToString();
                     this.labCompany.Text = rowArray[0]["CustName"].ToString();
                     this.labMobile.Text = rowArray[0]["Mobile"].ToString();
