@@ -240,7 +240,7 @@ namespace DalneZa
                 // is discarded by the return below.
                 _dZhaoLin = _dMoneyPay + _dCardPay + _dBankPay + _ZPPay - _fYF;
 
-                if (_dCardPay + _dMoneyPay + _dBankPay + _ZPPay < _fYF)
+                if (Math.Round(_dCardPay + _dMoneyPay + _dBankPay + _ZPPay, 2) < Math.Round(_fYF, 2))
                 {
                     FYUnit.Unit.ShowWarnMsg("金额不足,不允许结账!");
                     return;
@@ -283,8 +283,9 @@ namespace DalneZa
                 this.Close();
 
             }
-            catch
+            catch (Exception ex)
             {
+                FYUnit.Unit.ShowErrMsg(ex.Message);
             }
         }
 
