@@ -470,6 +470,7 @@ namespace DalneZa
                     labCurScore.Text = dvExits[0]["CurrIntegral"].ToString();
                     labCompany.Text = dvExits[0]["CustName"].ToString();
                     labJFRate.Text = dvExits[0]["JFRate"].ToString();
+                    labMobile.Text = dvExits[0]["Mobile"].ToString();
                     btnOK.Enabled = true;
                     cmbPayment.Select();
                     cmbPayment.Focus();
