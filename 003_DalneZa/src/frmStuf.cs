@@ -221,7 +221,7 @@ namespace DalneZa
 			string strError;
 			try
 			{
-				if (i < 0 || i > gridView1.RowCount || dt.Rows.Count <= 0)
+				if (i < 0 || i >= dt.Rows.Count || dt.Rows.Count <= 0)
 				{
 					ucOperatorButtons1.SetNoDataStatues();
 					return;
@@ -295,12 +295,12 @@ namespace DalneZa
 					dt.Rows.Remove(dr);
 				}
 				AllowEdit(false);
-				if (iRowCurrent - 1 > 0)
+				if (iRowCurrent - 1 >= 0)
 				{
 					iRowCurrent--;
-					ShowData(iRowCurrent - 1);
+					ShowData(iRowCurrent);
 				}
-				else if (iRowCurrent <= dt.Rows.Count && iRowCurrent == 1)
+				else if (dt.Rows.Count > 0)
 				{
 					iRowCurrent = 0;
 					ShowData(0);
@@ -405,6 +405,7 @@ namespace DalneZa
 					{
 						ucOperatorButtons1.CancelSave = true;
 						FYUnit.Unit.ShowWarnMsg("新增失败!");
+						return;
 					}
 				}
 				else if (ucOperatorButtons1.EditState == SollaRo.NavButtonState.Edit)
@@ -444,11 +445,12 @@ namespace DalneZa
 							row["AgentID"] = SystemPublic.AgentID.ToString();
 							AllowEdit(false);
 						}
-						else
-						{
-							ucOperatorButtons1.CancelSave = true;
-							FYUnit.Unit.ShowWarnMsg("修改失败!");
-						}
+					}
+					else
+					{
+						ucOperatorButtons1.CancelSave = true;
+						FYUnit.Unit.ShowWarnMsg("修改失败!");
+						return;
 					}
 				}
 				ShowData(iRowCurrent);
@@ -553,7 +555,7 @@ namespace DalneZa
 				{
 					btnChangeRight_Click(null, null);
 				}
-				ShowData(e.RowHandle);
+				ShowData(gridView1.GetDataSourceRowIndex(e.RowHandle));
 			}
 			catch
 			{
