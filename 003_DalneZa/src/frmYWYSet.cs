@@ -204,7 +204,7 @@ namespace DalneZa
         {
             try
             {
-                if (i < 0 || i > this.gridView1.RowCount || dt.Rows.Count <= 0)
+                if (i < 0 || i >= dt.Rows.Count || dt.Rows.Count <= 0)
                 {
                     this.ucOperatorButtons1.SetNoDataStatues();
                     return;
@@ -264,12 +264,12 @@ namespace DalneZa
                 }
 
                 AllowEdit(false);
-                if (iRowCurrent - 1 > 0)
+                if (iRowCurrent - 1 >= 0)
                 {
                     iRowCurrent--;
-                    ShowData(iRowCurrent - 1);
+                    ShowData(iRowCurrent);
                 }
-                else if (iRowCurrent <= dt.Rows.Count && iRowCurrent == 1)
+                else if (dt.Rows.Count > 0)
                 {
                     iRowCurrent = 0;
                     ShowData(0);
@@ -363,6 +363,7 @@ namespace DalneZa
                     {
                         ucOperatorButtons1.CancelSave = true;
                         Unit.ShowWarnMsg("新增失败!");
+                        return;
                     }
 
                 }
@@ -404,6 +405,12 @@ namespace DalneZa
                             ucOperatorButtons1.CancelSave = true;
                             Unit.ShowWarnMsg("修改失败!");
                         }
+                    }
+                    else
+                    {
+                        ucOperatorButtons1.CancelSave = true;
+                        Unit.ShowWarnMsg("修改失败!");
+                        return;
                     }
                 }
 
@@ -522,7 +529,7 @@ namespace DalneZa
 
         private void gridView1_RowCellClick(object sender, DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs e)
         {
-            ShowData(e.RowHandle);
+            ShowData(this.gridView1.GetDataSourceRowIndex(e.RowHandle));
         }
 
         private void btnFindClear_Click(object sender, EventArgs e)
