@@ -56,9 +56,9 @@ namespace Report
         public DataSet Condition
         {
             get { return this._dsCondition; }
-            // Assigning a new dataset detaches _dtCondition. Later AddCondition calls still write
-            // to the old table, which is no longer part of Condition.
-            set { this._dsCondition = value; }
+            // Assigning a new dataset rebinds _dtCondition to its condition table, the first one as in
+            // SystemPublic.AddCondition, so later AddCondition calls write to a table of Condition.
+            set { this._dsCondition = value; this._dtCondition = value.Tables[0]; }
         }
 
         /// <summary>
