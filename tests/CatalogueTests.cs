@@ -1,5 +1,8 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
+using DalneZa;
+using DevExpress.XtraGrid.Views.Grid;
 using FYEntity;
 using FYUnit;
 using MidaRen;
@@ -136,6 +139,17 @@ namespace Tests
                 Assert.Equal(name, found.Rows[0]["Name"].ToString());
                 Assert.Equal(365, Unit.NullToInt(found.Rows[0]["EffectDays"]));
                 Assert.True(Unit.ToBool(found.Rows[0]["isNeedYJ"]));
+
+                // frmMemberGrade: 表格按编号倒序后点第一行, 显示的是点中的(最新的)类别
+                using (frmLogin login = new frmLogin()) Assert.True(login.CheckLogin("1000", "8888"));
+                using (frmMemberGrade f = new frmMemberGrade { Tag = "membergrade" })
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    FormMembers.Get<DataTable>(f, "dt").DefaultView.Sort = "ID DESC";
+                    FormMembers.Call(f, "gridView1_RowCellClick", null, new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0, null));
+                    Assert.Equal(id, FormMembers.Get<Control>(f, "labGradeID").Text);
+                }
 
                 grade.ID = id;
                 grade.JFRate = "2";

@@ -1,5 +1,8 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
+using DalneZa;
+using DevExpress.XtraGrid.Views.Grid;
 using FYEntity;
 using FYUnit;
 using MidaRen;
@@ -93,6 +96,35 @@ namespace Tests
             Assert.Equal("1", info.Rows[0]["State"].ToString());
 
             new FY_GoodsAgent().DeleteObjectByID(g1); new FY_GoodsAgent().DeleteObjectByID(g2); Drop(member, grade);
+        }
+
+        [Fact]
+        public void CheckWithoutPostingRightKeepsPayButtonsOff()
+        {
+            // frmCheck: 有浏览而无过账权限的员工读卡并录入产品后, 结账、改价和改数量仍不可用
+            string grade = AddGrade("1"), goods = AddGoods("0", "10", true), member = AddMember(grade, "100", "0");
+            string no = "P" + Unique(), stuf = StaffRightsTests.AddStuf(no, Unit.EncryptEx("1"), "2", "1", "0");
+            try
+            {
+                StaffRightsTests.SetUserRight(stuf, "check", true);
+                using (frmLogin login = new frmLogin()) Assert.True(login.CheckLogin(no, "1"));
+                using (frmCheck f = new frmCheck { Tag = "check" })
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    FormMembers.Get<Control>(f, "txtNo").Text = Member(member).CardID;
+                    FormMembers.Call(f, "ShowCardInfo");
+                    FormMembers.Call(f, "AddProduct", FY_GoodsBLL.StringToObject(NetTransport.NetTransport.Decompress(new FY_GoodsAgent().GetObjectByID(goods))).No, false);
+                    Assert.Equal(1, FormMembers.Get<GridView>(f, "fg1").RowCount);
+                    Assert.False(FormMembers.Get<Control>(f, "btnBuyNow").Enabled);
+                    Assert.False(FormMembers.Get<Control>(f, "btnEditQuantity").Enabled);
+                }
+            }
+            finally
+            {
+                new FY_CheckDetailAgent().DeleteTmp("1", "1", stuf);
+                StaffRightsTests.DeleteStuf(stuf); new FY_GoodsAgent().DeleteObjectByID(goods); Drop(member, grade);
+            }
         }
 
         [Fact]

@@ -19,12 +19,12 @@ namespace Tests
 
         #region 数据
         // 会员: 如 frmMemberAdd 办卡, 返回 DalneZa.ID
-        private string AddMember(string key, string money, string score = "0")
+        private string AddMember(string key, string money, string score = "0", string effectDays = "0")
         {
             FYEntity.DalneZa m = new FYEntity.DalneZa { ID = "-1", CardID = "C" + key + Mark, CardNo = "K" + key + Mark, Name = "会员" + key,
                 Password = MD5.Encrypt(Unit.ToSqlString("123", false), 16), Grade = "1", InitAmount = money, CurrAmount = money,
                 InitIntegral = score, CurrIntegral = score, BirthDay = "1900-01-01", InputDate = DateTime.Now.ToShortDateString(),
-                InputUserID = "1", Status = "0", CustomerID = "0", AgentID = "1", EffectDate = "0" };
+                InputUserID = "1", Status = "0", CustomerID = "0", AgentID = "1", EffectDate = effectDays };
             string id = _Member.AddObject(NetTransport.NetTransport.Compress(DalneZaBLL.ObjectToString(m)));
             Assert.True(Unit.NullToInt(id) > 0, id);
             return id;
@@ -72,7 +72,7 @@ namespace Tests
         {
             try
             {
-                string id = AddMember("L", "0");
+                string id = AddMember("L", "0", "0", "10");
                 Assert.True(_Member.GuaShi(id));
                 Assert.Equal("1", _Member.GetMemberStatus(id));
                 Assert.True(_Member.JieGuaShi(id));
@@ -86,6 +86,10 @@ namespace Tests
                 Assert.True(_Member.ChangePwd(id, NetTransport.NetTransport.Compress("654")));
                 Assert.True(_Member.CheckPwd(id, NetTransport.NetTransport.Compress("654")));
                 Assert.False(_Member.CheckPwd(id, NetTransport.NetTransport.Compress("123")));
+
+                // 延期: 有效期顺延所输入的天数
+                Assert.True(_Member.YanQi(id, "30"));
+                Assert.Equal(DateTime.Today.AddDays(40), Convert.ToDateTime(Member(" AND A.ID = " + id)["EffectDate"]).Date);
             }
             finally { CleanUp("L"); }
         }

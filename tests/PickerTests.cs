@@ -1,4 +1,6 @@
 using System.Data;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DalneZa;
 using Report;
@@ -30,6 +32,19 @@ namespace Tests
                 System.Array.Sort(no);
                 Assert.Equal(new[] { "'0001'", "'0002'" }, no);
             }
+        }
+    }
+
+    /// <summary>窗体的私有成员(设计器的控件与事件处理), 测试经由它们如用户一样操作窗体</summary>
+    internal static class FormMembers
+    {
+        private const BindingFlags Inside = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        public static T Get<T>(object form, string name) { return (T)form.GetType().GetField(name, Inside).GetValue(form); }
+
+        public static void Call(object form, string name, params object[] args)
+        {
+            form.GetType().GetMethods(Inside).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(form, args);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace Tests
         private static string D(string s) { return NetTransport.NetTransport.Decompress(s); }
 
         // 与 frmStuf / frmCustAdmin / frmYWYSet 保存时相同的员工
-        private static string AddStuf(string no, string pwd, string state, string customerID, string isYWY)
+        internal static string AddStuf(string no, string pwd, string state, string customerID, string isYWY)
         {
             FY_Stuf stuf = new FY_Stuf { ID = "-1", No = no, Name = "测试" + no, pwd = pwd, DepartID = "1", CustomerID = customerID,
                 State = state, KeyMan = "", Tels = "", Mobile = "", Email = "", Address = "", InputDate = DateTime.Now.ToString(),
@@ -31,7 +31,7 @@ namespace Tests
             return id;
         }
 
-        private static void SetUserRight(string userID, string moduleNo, bool read)
+        internal static void SetUserRight(string userID, string moduleNo, bool read)
         {
             DataTable m = Unit.StringToDataTable(D(new CommonAgent().ExecuteSQL("SELECT ID FROM FY_Module WHERE No = '" + moduleNo + "'")));
             FY_UserModuleRight right = new FY_UserModuleRight { ID = "-1", UserID = userID, ModuleID = m.Rows[0]["ID"].ToString(),
@@ -39,7 +39,7 @@ namespace Tests
             Assert.True(Unit.NullToInt(new FY_UserModuleRightAgent().AddObject(C(FY_UserModuleRightBLL.ObjectToString(right)))) > 0);
         }
 
-        private static void DeleteStuf(string id)
+        internal static void DeleteStuf(string id)
         {
             new FY_UserModuleRightAgent().DeleteByUserID(id);
             new FY_StufAgent().DeleteObjectByID(id);
