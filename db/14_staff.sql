@@ -1,4 +1,4 @@
--- 人员与权限 (staff, rights, shops, agents): what the jobs of issue 12 need beyond 02_procs.sql.
+-- 人员与权限 (staff, rights, shops, agents): what these jobs need beyond 02_procs.sql.
 -- Conventions as in 02_procs.sql. Re-runnable: each routine is dropped before it is created.
 
 DELIMITER //

@@ -1,4 +1,4 @@
--- 系统设置、短信 (settings, SMS): the procedures of the settings jobs (issue 13).
+-- 系统设置、短信 (settings, SMS): the procedures of the settings jobs.
 -- Conventions as in 02_procs.sql: p_<T-SQL name>, RETURN -> @RETURN_VALUE, OUTPUT -> OUT.
 -- Re-runnable: each procedure is dropped before it is created.
 

@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 人员与权限 (issue 12): 登录/重新登录, 员工管理, 用户权限, 店铺管理员, 代理商, 业务员;
+    /// 人员与权限: 登录/重新登录, 员工管理, 用户权限, 店铺管理员, 代理商, 业务员;
     /// 每个测试经由窗体所用的代理 -> FYService -> BLL -> 数据库, 自建数据并删除
     /// </summary>
     public class StaffRightsTests
