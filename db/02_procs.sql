@@ -1,4 +1,4 @@
--- 存储过程 (MariaDB): the FY_p* procedures that the BLLs of 002_TORLEZO call.
+-- 存储过程 (MariaDB): the FY_p* procedures that the BLLs of TORLEZO call.
 -- Conventions (see notes/BRIEF.md): parameters are p_<T-SQL name>; a T-SQL RETURN is
 -- SET @RETURN_VALUE = ...; every parameter arrives as text (entity fields are strings),
 -- so numbers, flags ('True'/'False'/'1'/'0') and dates are converted by the FY_f*
