@@ -552,9 +552,7 @@ namespace DalneZa
 
             try
             {
-                // The focused row handle is used directly as an index into _dt, which holds only
-                // while the grid is neither sorted nor filtered.
-                iRow = fg1.GetRowHandle(fg1.FocusedRowHandle);
+                iRow = fg1.GetDataSourceRowIndex(fg1.FocusedRowHandle);
                 if (iRow < 0)
                 {
                     Unit.ShowErrMsg("请先选择需要改变数量的行!");
@@ -604,7 +602,7 @@ namespace DalneZa
 
             try
             {
-                iRow = fg1.GetRowHandle(fg1.FocusedRowHandle);
+                iRow = fg1.GetDataSourceRowIndex(fg1.FocusedRowHandle);
                 if (iRow < 0)
                 {
                     Unit.ShowErrMsg("请先选择需要改变数量的行!");
@@ -988,7 +986,7 @@ namespace DalneZa
                     {
                         // AcceptChanges removes the deleted row for good, so totals and row
                         // indexes stay in step; it also marks the other rows as unchanged.
-                        _dt.Rows[(fg1.GetRowHandle(fg1.FocusedRowHandle))].Delete();
+                        _dt.Rows[(fg1.GetDataSourceRowIndex(fg1.FocusedRowHandle))].Delete();
                         _dt.AcceptChanges();
 
                         //求应付

@@ -156,15 +156,12 @@ namespace DalneZa
         {
             try
             {
-                // Leaves the fields showing the previous row's values; an index equal to RowCount
-                // passes this check and fails at dt.Rows[i], which the catch only logs.
+                // Leaves the fields showing the previous row's values.
                 if (i < 0 || i >= dt.Rows.Count || dt.Rows.Count <= 0)
                 {
                     ucOperatorButtons1.SetNoDataStatues();
                     return;
                 }
-                // ShowData is driven by grid row handles but reads dt by the same position, so the
-                // two only line up while the grid shows dt unsorted and unfiltered.
                 iRowCurrent = i;
                 labGradeID.Text = dt.Rows[iRowCurrent]["ID"].ToString();
                 txtGrade.Text = dt.Rows[iRowCurrent]["Name"].ToString();

@@ -455,17 +455,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public GridColumn FocusedColumn { get { return Grid == null || Grid.CurrentCell == null ? null : ColumnOf(Grid.CurrentCell.ColumnIndex); } }
 
-        /// <summary>The handle of a DataSource row index (the same index while the view is unsorted).</summary>
-        public int GetRowHandle(int dataSourceIndex)
-        {
-            var g = Grid;
-            var table = (GridControl.DataSource as DataTable) ?? (GridControl.DataSource as DataView)?.Table;
-            if (g == null || table == null || dataSourceIndex < 0 || dataSourceIndex >= table.Rows.Count) return dataSourceIndex;
-            var row = table.Rows[dataSourceIndex];
-            for (int i = 0; i < g.Rows.Count; i++) if ((g.Rows[i].DataBoundItem as DataRowView)?.Row == row) return i;
-            return dataSourceIndex;
-        }
-
         /// <summary>The DataSource row index of a handle (the handle itself while the view is unsorted).</summary>
         public int GetDataSourceRowIndex(int rowHandle)
         {
