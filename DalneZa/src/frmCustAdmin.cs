@@ -246,11 +246,11 @@ namespace DalneZa
                 //删除权限
                 FY_UserModuleRightAgent fy_urag = new FY_UserModuleRightAgent();
                 fy_urag.DeleteByUserID(txtID.Text);
-                DataRow[] des = dt.Select(" ID =" + txtID.Text);
+                DataRow[] drs = dt.Select(" ID =" + txtID.Text);
                
-                if (des.Length > 0)
+                if (drs.Length > 0)
                 {
-                    DataRow dr = des[0];
+                    DataRow dr = drs[0];
                     dt.Rows.Remove(dr);
                 }
                 AllowEdit(false);

@@ -269,11 +269,11 @@ namespace DalneZa
             if (bRet)
             {
                 //当前行
-                DataRow[] dd = dt.Select(" ID =" + this.txtID.Text + "");
-                if (dd.Length > 0)
+                DataRow[] drs = dt.Select(" ID =" + this.txtID.Text + "");
+                if (drs.Length > 0)
                 {
-                    DataRow drrmbs = dd[0];
-                    dt.Rows.Remove(drrmbs);
+                    DataRow dr = drs[0];
+                    dt.Rows.Remove(dr);
                 }
 
                 AllowEdit(false);

@@ -410,9 +410,9 @@ namespace DalneZa
 				}
 				else if (ucOperatorButtons1.EditState == SollaRo.NavButtonState.Edit)
 				{
-					bool tt = fymgagent.UpdateObject(NetTransport.NetTransport.Compress(
+					bool bResult = fymgagent.UpdateObject(NetTransport.NetTransport.Compress(
 						TORLEZO.FY_StufBLL.ObjectToString(fymg)));
-					if (tt)
+					if (bResult)
 					{
 						FYUnit.Unit.ShowInfoMsg("修改成功!");
 						if (iRowCurrent >= 0 && iRowCurrent < dt.Rows.Count)
