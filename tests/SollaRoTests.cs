@@ -56,6 +56,20 @@ namespace Tests
             // A one-row table has nowhere to go.
             nav.DataSource = Members(1);
             Assert.False(On(nav, eButtons.NavBtnTop) || On(nav, eButtons.NavBtnPre) || On(nav, eButtons.NavBtnNext) || On(nav, eButtons.NavBtnLast));
+
+            // 撤销修改回到浏览状态: 未审核(vcSHR)、未作废(vcZFR)的记录可以审核, 与保存之后一样
+            DataTable bills = Members(1);
+            bills.Columns.Add("vcSHR");
+            bills.Columns.Add("vcZFR");
+            nav.NavViewStateChange += s => { };
+            nav.BtnEdit_ItemClick += (s, e) => { };
+            nav.BtnUndo_ItemClick += (s, e) => { };
+            nav.DataSource = bills;
+            Assert.True(On(nav, eButtons.NavBtnPost));
+            nav.ButtonClick(eButtons.NavBtnEdit);
+            Assert.False(On(nav, eButtons.NavBtnPost));
+            nav.ButtonClick(eButtons.NavBtnUndo);
+            Assert.True(On(nav, eButtons.NavBtnPost));
         }
 
         [Fact]

@@ -923,8 +923,8 @@ namespace SollaRo
                 }
                 
                 BtnUndo_ItemClick(sender, e);
-                SetViewStatues();
                 StateChange(NavState.NavViewState);
+                SetViewStatues();
                 RightCheck();
                 ////日志记录
                 WriteLog("撤销");
